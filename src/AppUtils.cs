@@ -1,0 +1,112 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.InteropServices;
+using System.Linq;
+using System.IO;
+
+namespace ReportUtility
+{
+    public static class AppUtils
+    {
+        [DllImport("User32.dll")]
+        private static extern Boolean SetForegroundWindow(IntPtr handle);
+        [DllImport("User32.dll")]
+        private static extern Boolean ShowWindow(IntPtr handle, int nCmdShow);
+        [DllImport("User32.dll")]
+        private static extern Boolean IsIconic(IntPtr handle);
+        
+        // flags for ShowWindow
+        const int SW_RESTORE = 9;
+
+        /// <summary>
+        /// Despite the name, this returns the current Process object, not its name.
+        /// </summary>
+        public static Process getCurrentProcessName()
+        {
+            return Process.GetCurrentProcess();
+        }
+
+        /// <summary>
+        /// True when another process with the same name is running; the count includes this one,
+        /// hence &gt; 1.
+        /// </summary>
+        public static bool checkForProcessRunning(Process process)
+        {
+            string procName = process.ProcessName;
+
+            int count = Process.GetProcesses().Where(p => p.ProcessName == procName).Count();
+            if (count > 1)
+            {
+                return true;
+            }
+
+            return false;
+        }
+
+        /// <summary>
+        /// A minimized window must be restored first, or bringing it to the foreground leaves it
+        /// hidden in the taskbar.
+        /// </summary>
+        public static void BringProcessToFront(Process process)
+        {
+            IntPtr handle = process.MainWindowHandle;
+            if (IsIconic(handle))
+            {
+                ShowWindow(handle, SW_RESTORE);
+            }
+
+            SetForegroundWindow(handle);
+        }
+
+        /// <summary>
+        /// Brings to front the first other process with the given name that has a main window.
+        /// </summary>
+        /// <param name="processName"></param>
+        public static void BringProcessToFront(string processName)
+        {
+            // Skips this process and any process without a main window, whose handle would be
+            // zero.
+            foreach (var process in Process.GetProcesses().ToList())
+            {
+                if (process.ProcessName == processName && process.Id != Process.GetCurrentProcess().Id && process.MainWindowHandle != IntPtr.Zero)
+                {
+                    BringProcessToFront(process);
+                    return;
+                }
+            }
+        }
+
+        /// <summary>
+        /// A marker file in the working directory; its presence asks for a restart on the next
+        /// check.
+        /// </summary>
+        public static void createRestartFile()
+        {
+            string restartFile = Static.workingDirectoryPath + "restart";
+
+            if (!File.Exists(restartFile))
+            {
+                // Close the handle straight away, or the file stays locked and a later delete
+                // fails.
+                File.Create(restartFile).Close();
+            }
+        }
+
+        /// <summary>
+        /// Reading the flag also clears it, so only the first call after createRestartFile returns
+        /// true.
+        /// </summary>
+        public static bool isRestartRequired()
+        {
+            string restartFile = Static.workingDirectoryPath + "restart";
+
+            if (File.Exists(restartFile))
+            {
+                File.Delete(restartFile);
+                return true;
+            }
+
+            return false;
+        }
+    }
+}
