@@ -28,7 +28,7 @@ namespace ReportUtility {
 				dGV_ArchiveTarget.Rows.Clear();
 				for (int x = 0; x < subDirectoryList.Count; x++) {
 					strTarget = subDirectoryList[x];
-					i = strTarget.LastIndexOf("\\");
+					i = strTarget.LastIndexOfAny(new[] { '\\', '/' });
 					if (i >= 0) {
 						strTarget = strTarget.Substring(i + 1, strTarget.Length - i - 1);
 						dGV_ArchiveTarget.Rows.Add(new object[] { strTarget });

@@ -17,6 +17,277 @@ namespace ReportUtility
 {
     public partial class Form1 : XtraForm
     {
+        private Timing backupTiming = new Timing();
+        private ManageConfiguration mcfg = new ManageConfiguration();
+        private ReportManagerLink _reporManagerLink = null;
+        private bool _restartRequired = false;
+        private event EventHandler formClosingwithBackupActiveEvent;
+        // Column -> "ASC1/DESC1/ASC2/DESC2" of the audit sort
+        private Dictionary<string, string> orderColumnSorted = new Dictionary<string, string>();
+
+        #region Start
+        /// <summary>
+        /// Start-up order: the controls, the temporary folder, the defaults and the saved
+        /// configuration, the languages, the chart options, then the first network scan.
+        /// </summary>
+        public Form1()
+        {
+            InitializeComponent();
+            Static.static_tabControl_GridGraph = tabControl_GridGraph;
+            Static.static_tabPage_Grid = tabPage_Grid;
+            Static.static_tabPage_Graph = tabPage_Graph;
+            Static.static_tabPage_Alarm = tabPage_Alarm;
+            Static.static_tabPage_AuditTrail = tabPage_AuditTrail;
+            Static.diagram = (XYDiagram)Static.chartC_LogginEvents.Diagram;
+            Static.timerListCreation.Tick += timerListCreation_Tick;
+            Static.timerListBackup.Tick += timerListBackup_Tick;
+            Static.timerRefreshNet.Tick += timerRefreshNet_Tick;
+
+            Static.temporaryFolderName = Static.workingDirectoryPath + "tmp_" + DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            System.IO.Directory.CreateDirectory(Static.temporaryFolderName);
+            Static.reloadDefaultValues();
+            mcfg.ReadXmlCfg();
+            Static.XmlToOpt();
+            Static.anagraficaTarget.populate_managed_target_from_options();
+            Static.modbusTimeout = Static.opt_gen_ModbusTimeout;
+            Static.netTimeout = Static.opt_gen_NetTimeout;
+            Static.netRetry = Static.opt_gen_NetRetry;
+
+            Static.LoadLanguages();
+            TranslateComponents();
+            Static.setComponentsValue();
+            Static.SetOptionsGraph();
+            ShowOnlyTab(tabPage_Grid);
+            tabControl_GridGraph_Selected(tabControl_GridGraph, new DevExpress.XtraTab.TabPageEventArgs(tabPage_Grid, 0));
+            formClosingwithBackupActiveEvent += onApplicationExitWithBackupActive;
+        }
+
+        /// <summary>
+        /// Texts of the main window and of every dialog, from the active language.
+        /// </summary>
+        private void TranslateComponents()
+        {
+            ribbonPage_Home.Text = Static.getString("ribbon.page.home");
+            ribbonGroup_File.Text = Static.getString("ribbon.group.file");
+            ribbonGroup_Print.Text = Static.getString("ribbon.group.print");
+            ribbonGroup_Graphics.Text = Static.getString("ribbon.group.graphics");
+            ribbonGroup_Tools.Text = Static.getString("ribbon.group.tools");
+            bsi_Open.Caption = Static.getString("ribbon.open");
+            bsi_Zero.Caption = Static.getString("ribbon.zero");
+            bsi_Audit.Caption = Static.getString("ribbon.audit");
+            bsi_Alarm.Caption = Static.getString("ribbon.alarm");
+            bbi_OpenPC.Caption = bbi_ZeroPC.Caption = bbi_AuditPC.Caption = bbi_AlarmPC.Caption = Static.getString("ribbon.pc");
+            bbi_OpenDevice.Caption = bbi_ZeroDevice.Caption = bbi_AuditDevice.Caption = bbi_AlarmDevice.Caption = Static.getString("ribbon.device");
+            bbi_Export.Caption = Static.getString("ribbon.export");
+            bbi_Print.Caption = Static.getString("ribbon.print");
+            bbi_PrintSetup.Caption = Static.getString("ribbon.printsetup");
+            tsM_Graphics.Caption = Static.getString("ribbon.graphics");
+            tSB_Marker.Caption = Static.getString("ribbon.marker");
+            tSB_Logarithmic.Caption = Static.getString("ribbon.logdec");
+            tSB_Cursor.Caption = Static.getString("ribbon.cursor");
+            tSB_GraphSettings.Caption = Static.getString("ribbon.graphsettings");
+            tsb_Option.Caption = Static.getString("ribbon.options");
+            tSB_Backup.Caption = Static.getString("ribbon.backup");
+            bbi_Network.Caption = Static.getString("ribbon.network");
+            bbi_About.Caption = Static.getString("ribbon.about");
+            tabPage_Grid.Text = Static.getString("tab.grid");
+            tabPage_Graph.Text = Static.getString("tab.graph");
+            tabPage_Alarm.Text = Static.getString("tab.alarm");
+            tabPage_AuditTrail.Text = Static.getString("tab.audit");
+            tabPage_Loggin.Text = Static.getString("tab.loggin");
+            tabPage_Events.Text = Static.getString("tab.events");
+            tabPage_Recipe.Text = Static.getString("tab.recipe");
+            chkB_Argument.Text = Static.getString("chart.argument");
+            chkB_AxisY_Name.Text = Static.getString("chart.axisyname");
+            chkB_AxisY.Text = Static.getString("chart.axisy");
+            chkB_ZoomX.Text = Static.getString("chart.zoomx");
+            chkB_ZoomY.Text = Static.getString("chart.zoomy");
+            lbl_Where_Argument.Text = Static.getString("chart.where");
+            string[] scale = { "continuous", "day", "hour", "minute", "second", "millisecond" };
+            for (int i = 0; i < scale.Length; i++)
+                rG_TypeScale.Properties.Items[i].Description = Static.getString("chart.scale." + scale[i]);
+            lbl_PatternGroup.Text = Static.getString("chart.pattern.group");
+            lbl_PatternAxisX.Text = Static.getString("chart.pattern.axisx");
+            Static.tSB_MinMaxConsole.Text = Static.getString("console.title");
+            Static.archive.TranslateComponents();
+            Static.auditFilter.TranslateComponents();
+            Static.auditSelection.TranslateComponents();
+            Static.graphSet.TranslateComponents();
+            Static.onLineDir.TranslateComponents();
+            Static.opt.TranslateComponents();
+            Static.zeroSelection.TranslateComponents();
+            Static.onLine.TranslateComponents();
+            Static.ts.TranslateComponents();
+            Static.multiSelection.TranslateComponents();
+        }
+
+        /// <summary>
+        /// Shows a single page of the main tabs, as the alarm and audit views need; PreparaTab
+        /// does the same for the grid and graph pages of a report.
+        /// </summary>
+        private void ShowOnlyTab(DevExpress.XtraTab.XtraTabPage page)
+        {
+            foreach (DevExpress.XtraTab.XtraTabPage p in new[] { tabPage_Grid, tabPage_Graph, tabPage_Alarm, tabPage_AuditTrail })
+                if (p != page) tabControl_GridGraph.TabPages.Remove(p);
+            if (!tabControl_GridGraph.TabPages.Contains(page)) tabControl_GridGraph.TabPages.Add(page);
+            tabControl_GridGraph.SelectedTabPage = page;
+        }
+
+        private void CancellaCartellaInAppData()
+        {
+            try { System.IO.Directory.Delete(Static.temporaryFolderName, true); } catch { }
+        }
+        #endregion
+
+        #region Ribbon
+        /// <summary>
+        /// Ribbon "Open › PC": a report (a part of a split file goes to the multiple job) or a
+        /// single audit trail file from the archive.
+        /// </summary>
+        private async Task OpenFromPC()
+        {
+            OpenFileDialog ofd = new OpenFileDialog();
+            ofd.InitialDirectory = Static.opt_bck_DatalogPath;
+            ofd.Filter = "Report (*.csv;*.cry;*.adt;*.ady)|*.csv;*.cry;*.adt;*.ady";
+            if (ofd.ShowDialog() != DialogResult.OK) return;
+            string name = System.IO.Path.GetFileName(ofd.FileName);
+            if (Static.isFileAudit("", name))
+            {
+                Static.log.apriAuditTrail(ofd.FileName);
+                ShowOnlyTab(tabPage_AuditTrail);
+            }
+            else if (Regex.IsMatch(name, @"\[\d+\]"))
+            {
+                await OpenMultiple(Static.MULTIPLE_ON_PC, System.IO.Path.GetDirectoryName(ofd.FileName), name, "");
+            }
+            else
+            {
+                Static.online_iFileAlia = "";
+                Static.log.apri(ofd.FileName);
+                Static.log.PreparaTab();
+                Static.lbl_Header.Text = Static.NameReportManaged;
+            }
+        }
+
+        private async void bbi_OpenPC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenFromPC();
+        }
+
+        /// <summary>
+        /// Ribbon "Open › Device": pick the device, browse its folders, download the chosen file
+        /// into the temporary folder and open it by kind. Split files go to the multiple job,
+        /// which reads its parts from the device itself.
+        /// </summary>
+        private async Task OpenFromDevice()
+        {
+            if (Static.onLine.ShowDialog() != DialogResult.OK || Static.targetOnLineSelected == null)
+                return;
+            if (Static.onLineDir.ShowDialog() != DialogResult.OK)
+                return;
+
+            // "path;name;status;size" (e.g. "/data/archive/PROG01/;rep.csv;1;781"), or
+            // "data/history/;alarm_log.his" for the alarm history.
+            string[] info = Static.infoFileOnLineSelected.Split(';');
+            string path = info[0];
+            string name = info[1];
+            int status = info.Length > 2 ? int.Parse(info[2]) : 1;
+            if (status == 2 || status == 3)
+            {
+                await OpenMultiple(Static.MULTIPLE_ON_TG, path, name, info[3]);
+                return;
+            }
+
+            bool alarm = name == "alarm_log.his";
+            bool audit = Static.isFileAudit("", name);
+            string local = System.IO.Path.Combine(Static.temporaryFolderName, name);
+            Target t = Static.targetOnLineSelected;
+            Static.StartSplashModern(Static.getString(alarm ? "msgsplash.openalarmhis" : audit ? "msgsplash.openaudit" : "msgsplash.opendatalog"), this);
+            await new Ftp("ftp://" + t.nodoRete.nr_ip, t.user, t.pasw).download(path + name, local);
+            Static.CloseSplashModern();
+
+            if (alarm)
+            {
+                // The device's file carries no date: the export header uses the download time.
+                Static.DateFileAlarm = DateTime.Now.ToString("yyyy_MM_dd");
+                Static.TimeFileAlarm = DateTime.Now.ToString("HH_mm_ss");
+                Static.log.apriAlarmHistory(local);
+                ShowOnlyTab(tabPage_Alarm);
+            }
+            else if (audit)
+            {
+                Static.log.apriAuditTrail(local);
+                ShowOnlyTab(tabPage_AuditTrail);
+            }
+            else
+            {
+                Static.log.apri(local);
+                Static.log.PreparaTab();
+                Static.lbl_Header.Text = Static.NameReportManaged;
+            }
+        }
+
+        private async void bbi_OpenDevice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenFromDevice();
+        }
+
+        private async void bbi_ZeroPC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenZero(Static.ZERO_ON_PC);
+        }
+
+        private async void bbi_ZeroDevice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenZero(Static.ZERO_ON_TG);
+        }
+
+        private async void bbi_Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await Print();
+        }
+
+        private async void bbi_PrintSetup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await PrintSetup();
+        }
+
+        private void tSB_Marker_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            AbilitaDisabilitaMarker();
+        }
+
+        private void tSB_Logarithmic_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            ScalaLogaritmicaDecimale();
+        }
+
+        private void tSB_Cursor_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Static.cursorEnabled = tSB_Cursor.Checked;
+            Static.chartC_LogginEvents.CrosshairEnabled = Static.getDefaultBoolean(Static.cursorEnabled);
+        }
+
+        private void tSB_GraphSettings_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            ImpostazioneGrafico();
+        }
+
+        private void tsb_Option_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            CallOptions();
+        }
+
+        private void tSB_Backup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            backupTiming.startStopBackup(tSB_Backup.Checked);
+        }
+
+        private void bbi_About_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            AboutShow();
+        }
+        #endregion
 
         #region PrintAudit
         private async Task PrintAudit()
@@ -105,6 +376,172 @@ namespace ReportUtility
             }
         }
         #endregion
+
+        #region Print
+        /// <summary>
+        /// Ribbon "Print": the report of the visible tab. Checks run in getCurrentActiveTable's
+        /// order: grid tabs (Graph page = chart report, else the log report), audit trail (only when
+        /// getCurrentActiveTable allows it), alarm history. The viewer closes the wait form.
+        /// </summary>
+        private async Task Print()
+        {
+            if (tabControl_GridGraph.TabPages.Contains(tabPage_Grid))
+            {
+                Static.StartSplashModern(Static.getString("msgsplash.genreport"), this);
+                if (_reporManagerLink == null)
+                {
+                    _reporManagerLink = new ReportManagerLink();
+                }
+                if (tabControl_GridGraph.SelectedTabPageIndex == 1)
+                {
+                    await _reporManagerLink.createChartDocument(ReportParametersBuilder.CreateChartReportParameters());
+                }
+                else
+                {
+                    await _reporManagerLink.createLogDocument(ReportParametersBuilder.CreateLogReportParameters(getCurrentActiveTable()));
+                }
+            }
+            else if (tabControl_GridGraph.TabPages.Contains(tabPage_AuditTrail))
+            {
+                if (getCurrentActiveTable() != null)
+                {
+                    await PrintAudit();
+                }
+            }
+            else if (tabControl_GridGraph.TabPages.Contains(tabPage_Alarm))
+            {
+                await PrintAlarm();
+            }
+        }
+        #endregion
+
+        // Zero sequence from the PC archive or a device (ribbon Zero › PC / Device).
+        private async Task OpenZero(int where)
+        {
+            if (where == Static.ZERO_ON_PC)
+            {
+                if (Static.archive.ShowDialog() != DialogResult.OK || Static.targetArchiveSelected == "")
+                    return;
+            }
+            else if (Static.onLine.ShowDialog() != DialogResult.OK)
+                return;
+
+            DialogResult dr;
+            do
+            {
+                Static.zero.OttieniElencoZero(where, !Static.cB_ZeroSelectionDisk_CheckState);
+                if (Static.listFilesZero.Count == 0)
+                {
+                    MessageBox.Show(Static.getString("msgbox.nofile"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                Static.zeroSelection.SetBounds(Static.dtFirst, Static.dtLast);
+                dr = Static.zeroSelection.ShowDialog();
+            } while (Static.RefreshZeroDir);
+            if (dr != DialogResult.OK)
+                return;
+
+            Static.StartSplashModern(Static.getString("msgsplash.elabzero"), this);
+            await Static.zero.OttieniElencoDaCaricare(where);
+            if (Static.listFilesToLoad.Count == 0)
+            {
+                Static.CloseSplashModern();
+                MessageBox.Show(Static.getString("msgbox.nofile"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Static.isSequenceMULTIPLE = false;
+            Static.log.ClearAll();
+            Static.log.elaboraSequenzaZero();
+            Static.CloseSplashModern();
+            Static.log.CheckAndManageError();
+            Static.log.PreparaTab();
+            Static.lbl_Header.Text = Static.NameReportManaged;
+        }
+
+        // File split in parts: device (path;name;size of OnLineFolder) or PC (path = the parts' folder, name = the chosen part, size unused).
+        private async Task OpenMultiple(int where, string path, string name, string size)
+        {
+            string primo;
+
+            Static.infoMultipleFile.Clear();
+            Static.infoMultipleFile.isMultipleFile = true;
+            Static.multipleFileSelected = 0;
+            if (where == Static.MULTIPLE_ON_TG)
+            {
+                // Key of OnLineFolder's Static.slistMultiple; the parts are read from "/" + pathTarget + "/" + part.
+                Static.infoMultipleFile.nameHead = name;
+                Static.infoMultipleFile.pathTarget = path.Trim('/');
+                Static.infoMultipleFile.dimTotFiles = long.Parse(size);
+                primo = System.IO.Path.Combine(Static.temporaryFolderName, Static.slistMultiple[name][0]);
+                await new Ftp("ftp://" + Static.targetOnLineSelected.nodoRete.nr_ip, Static.targetOnLineSelected.user, Static.targetOnLineSelected.pasw).download("/" + Static.infoMultipleFile.pathTarget + "/" + Static.slistMultiple[name][0], primo);
+            }
+            else
+            {
+                // Backup keeps the parts in <date>\<text before '['>\: nameHead is that folder, pathTarget its parent.
+                Static.online_iFileAlia = "";
+                Static.infoMultipleFile.nameHead = System.IO.Path.GetFileName(path);
+                Static.infoMultipleFile.pathTarget = System.IO.Path.GetDirectoryName(path);
+                List<string> parti = new List<string>();
+                foreach (string f in System.IO.Directory.GetFiles(path))
+                {
+                    if (System.IO.Path.GetFileName(f).StartsWith(Static.infoMultipleFile.nameHead + "["))
+                    {
+                        parti.Add(System.IO.Path.GetFileName(f));
+                        Static.infoMultipleFile.dimTotFiles += new System.IO.FileInfo(f).Length;
+                    }
+                }
+                if (parti.Count == 0)
+                {
+                    MessageBox.Show(Static.getString("msgbox.nofile"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                parti.Sort((a, b) => NumeroParte(a).CompareTo(NumeroParte(b)));
+                Static.slistMultiple[Static.infoMultipleFile.nameHead] = parti;
+                Static.multipleFileSelected = Math.Max(parti.IndexOf(name), 0);
+                primo = System.IO.Path.Combine(path, parti[0]);
+            }
+            StimaParteMultipla(primo);
+
+            if (Static.multiSelection.ShowDialog() != DialogResult.OK)
+                return;
+
+            Static.StartSplashModern(Static.getString("msgsplash.elabmultiple"), this);
+            await Static.log.OttieniElencoFileMultipliDaCaricare(where);
+            Static.isSequenceZERO = false;
+            Static.log.ClearAll();
+            Static.log.elaboraSequenzaMultiple();
+            Static.CloseSplashModern();
+            Static.log.CheckAndManageError();
+            Static.log.PreparaTab();
+            Static.lbl_Header.Text = Static.NameReportManaged;
+        }
+
+        // Part number n of "<name>[n].ext"; 0 when it does not parse.
+        private static int NumeroParte(string parte)
+        {
+            int n;
+            int.TryParse(parte.Split('[', ']')[1], out n);
+            return n;
+        }
+
+        // Estimates of a split file from one part (plain text): series, sample rows, size. A part that could not be fetched leaves them 0.
+        private void StimaParteMultipla(string file)
+        {
+            if (!System.IO.File.Exists(file))
+                return;
+            string[] righe = System.IO.File.ReadAllLines(file, System.Text.Encoding.GetEncoding("iso-8859-1"));
+            int t = Array.FindIndex(righe, r => r.StartsWith("Sample;Date;Time"));
+            if (t >= 0)
+            {
+                Static.infoMultipleFile.numSeries = righe[t].TrimEnd(';').Split(';').Length - 3;
+                for (int i = t + 1; i < righe.Length && !righe[i].StartsWith("End of") && !righe[i].StartsWith(";Date;Time;Event"); i++)
+                {
+                    if (!righe[i].StartsWith("Sample "))
+                        Static.infoMultipleFile.numPointsEachSerie++;
+                }
+            }
+            Static.infoMultipleFile.dimFile = new System.IO.FileInfo(file).Length;
+        }
 
         #region Configuration
         // Option call

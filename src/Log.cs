@@ -101,12 +101,9 @@ namespace ReportUtility
             string NomeFile = name;
             int d = name.LastIndexOf("\\");
             int s = name.LastIndexOf("/");
-            // Exactly one of d and s is -1 here, so d + s + 1 equals the index of the separator
-            // that was found. For "C:\logs\AT_x", d = 7 and s = -1, so fine = 7 and the bare name
-            // starts at index 8.
-            int fine = d + s + 1;
-            // The XOR rejects paths with no separator, and paths that mix '\' and '/'.
-            if (d >= 0 ^ s >= 0)
+            // The bare name follows the last separator, '\' or '/'; a path without one is rejected.
+            int fine = Math.Max(d, s);
+            if (fine >= 0)
             {
                 NomeFile = NomeFile.Substring(fine + 1);
                 if (NomeFile.StartsWith("AT_"))
@@ -154,7 +151,7 @@ namespace ReportUtility
             Console.WriteLine("F================ elabora seq adt ===================== " + DateTime.Now.ToString());
             this.generaStoricoAudit();
             Static.iFileName = Static.getString("msgbox.typefile.audit");
-            if (Static.listFilesToLoad.Count > 0)
+            if (Static.listFilesToLoad.Count == 0)
             {
                 Static.iFileAlia = "";
             }
@@ -460,8 +457,8 @@ namespace ReportUtility
             string NomeFile = name;
             int d = name.LastIndexOf("\\");
             int s = name.LastIndexOf("/");
-            int fine = d + s + 1;
-            if (d >= 0 ^ s >= 0)
+            int fine = Math.Max(d, s);
+            if (fine >= 0)
             {
                 NomeFile = NomeFile.Substring(fine + 1);
                 trovato = true;
@@ -726,9 +723,9 @@ namespace ReportUtility
             string NomeFile = name;
             int d = name.LastIndexOf("\\");
             int s = name.LastIndexOf("/");
-            int fine = d + s + 1;
+            int fine = Math.Max(d, s);
             string comp;
-            if (d >= 0 ^ s >= 0)
+            if (fine >= 0)
             {
                 NomeFile = NomeFile.Substring(fine + 1);
                 comp = "APPO";
@@ -762,7 +759,7 @@ namespace ReportUtility
             Console.WriteLine("F================ elabora seq zero ===================== " + DateTime.Now.ToString());
             this.generaDatalog();
             Static.iFileName = Static.getString("msgbox.typefile.zero");
-            if (Static.listFilesToLoad.Count > 0)
+            if (Static.listFilesToLoad.Count == 0)
             {
                 Static.iFileAlia = "";
             }

@@ -256,6 +256,27 @@ namespace ReportUtility
         #endregion V8
 
         #region Enum Types
+        /// <summary>
+        /// Audit range chosen in AuditSelection: the last one, the previous one, or by index.
+        /// </summary>
+        public enum typeAuditRange { LAST = 0, PREVIOUS = 1, INDEX = 2 }
+
+        /// <summary>
+        /// Audit parameter ids of the instrument that get their own texts. Only LANG_MODE's id is
+        /// fixed by the keys in use (adt.enum.10030.); RMS_MAX_FREQUENCY..OCT_CEILING_FREQUENCY is
+        /// one range sharing a table.
+        /// </summary>
+        public enum enumIdParameter
+        {
+            RMS_MAX_FREQUENCY = 10010, OCT_CEILING_FREQUENCY = 10019,
+            CHANGED_CONFIGURATION_FILE = 10020, ENABLE_DATALOG, DISABLE_DATALOG, STRUMENTO_UBR600, Modbus_TCP_UDP, Modbus_TCP_Device_ID,
+            LANG_MODE = 10030, LANG_MODE_SY40,
+            RENEW_BANDV_INTEG = 10040, RENEW_BANDV_INTEG_SELECT, FIXED_BANDV_INTEG,
+            CH1_LABEL = 10050, CH2_LABEL, CAI_LABEL, EXPORT_COUNTER,
+            RENEW_OCT_INTEG = 10060,
+            DEFAULT_CHANNEL_LAYOUT = 10070, PHY_CHANNEL_LAYOUT, DEFAULT_CHANNEL_LAYOUT_1_0
+        }
+
         public static bool isGraphLogarithmic = false;
         public static bool isGraphMarker = false;
         public static System.Windows.Forms.DataVisualization.Charting.SeriesChartType chartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
@@ -1217,6 +1238,59 @@ namespace ReportUtility
             if (!LanguageActive.TryGetValue(key, out text) && !LanguageDefault.TryGetValue(key, out text))
                 text = key + " not found";
             return text;
+        }
+
+        /// <summary>
+        /// Loads the language texts, one key=value a line ("#" starts a comment; the value is taken
+        /// verbatim after the first "="). messages_en_US fills LanguageDefault; Languages gets one
+        /// "&lt;DisplayName&gt; [&lt;code&gt;]" entry per language; the language whose code
+        /// opt_gen_Language holds fills LanguageActive (English when none does). Custom texts are
+        /// CustomLangPath\messages_&lt;xx&gt;_&lt;YY&gt;.txt in UTF-8; one with a built-in code replaces
+        /// it, one named after no known culture is skipped. opt_gen_Language becomes the matching
+        /// entry, so the bare "en-US" default no longer differs from what the options combo stores.
+        /// Runs after the configuration is read (XmlToOpt).
+        /// </summary>
+        public static void LoadLanguages()
+        {
+            SortedList<string, string> texts = new SortedList<string, string>();
+            texts["en-US"] = Resources.messages_en_US;
+            texts["it-IT"] = Resources.messages_it_IT;
+            texts["fr-FR"] = Resources.messages_fr_FR;
+            if (Directory.Exists(CustomLangPath))
+                foreach (string file in Directory.GetFiles(CustomLangPath, "messages_*.txt"))
+                    texts[Path.GetFileNameWithoutExtension(file).Substring(9).Replace('_', '-')] = File.ReadAllText(file, Encoding.UTF8);
+
+            string active = "en-US";
+            Languages.Clear();
+            foreach (string code in texts.Keys)
+            {
+                try
+                {
+                    Languages.Add(new CultureInfo(code).DisplayName + " [" + code + "]");
+                }
+                catch (CultureNotFoundException)
+                {
+                    continue;
+                }
+                if (opt_gen_Language.Contains(code))
+                    active = code;
+            }
+            opt_gen_Language = Languages.Find(l => l.EndsWith("[" + active + "]"));
+
+            LanguageDefault = parse(Resources.messages_en_US);
+            LanguageActive = parse(texts[active]);
+
+            SortedList<string, string> parse(string text)
+            {
+                SortedList<string, string> list = new SortedList<string, string>();
+                foreach (string line in text.Split(new char[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    int equal = line.IndexOf('=');
+                    if (!line.StartsWith("#") && equal > 0)
+                        list[line.Substring(0, equal).Trim()] = line.Substring(equal + 1);
+                }
+                return list;
+            }
         }
 
         /// <summary>

@@ -13,6 +13,7 @@ namespace ReportUtility {
         private string Last = "";
         private string SLast = "";
         private Ftp ftpClient;
+        private string pathZero = "data/archive/ZERO/"; // cartella elencata sul ripetitore, da cui scaricare
 
         public void OttieniElencoZero(int where, bool DefaultPath) {
 
@@ -58,6 +59,7 @@ namespace ReportUtility {
             } else
                 dataPath = "data/archive/ZERO/";
 
+            pathZero = dataPath;
             var ArrayName = ftpClient.directoryListSimple("/" + dataPath); // directoryListSimple ritorna solo i nomi dei file
             var ArrayDetail = ftpClient.directoryListDetailed("/" + dataPath);
             string[] subs;
@@ -108,7 +110,7 @@ namespace ReportUtility {
 				foreach (var subdirectory in subDirectoryList) {
 					List<string> fileList = Directory.GetFiles(subdirectory).ToList();
 					foreach (var d in fileList) {
-						subs = d.Split('\\');
+						subs = d.Split('\\', '/');
 						Static.listFilesZero.Add(subs[subs.Length - 1]);
 					}
 				}
@@ -198,7 +200,7 @@ namespace ReportUtility {
 					string pass = Static.targetOnLineSelected.pasw;
 					ftpClient = new Ftp(ripetitore, user, pass);
 					fileDateTime = s;
-					matchLocal = "/data/archive/ZERO/" + fileDateTime;
+					matchLocal = "/" + pathZero + fileDateTime;
 					fileNamePC = Static.temporaryFolderName + "\\" + fileDateTime;
 
 					await ftpClient.download(matchLocal, fileNamePC);

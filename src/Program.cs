@@ -1,0 +1,30 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace ReportUtility
+{
+    static class Program
+    {
+        /// <summary>
+        /// Visual styles are set before anything touches Static, whose initialiser builds the
+        /// dialogs. A second instance brings the first one forward and ends, unless the first
+        /// one asked for a restart.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            Process p = AppUtils.getCurrentProcessName();
+            if (AppUtils.checkForProcessRunning(p) && !AppUtils.isRestartRequired())
+            {
+                AppUtils.BringProcessToFront(p.ProcessName);
+                return;
+            }
+            Static.InitializeWorkingDirectory();
+            Application.Run(new Form1());
+        }
+    }
+}
