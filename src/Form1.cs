@@ -57,7 +57,7 @@ namespace ReportUtility
             TranslateComponents();
             Static.setComponentsValue();
             Static.SetOptionsGraph();
-            ShowOnlyTab(tabPage_Grid);
+            Static.log.PreparaTab();
             tabControl_GridGraph_Selected(tabControl_GridGraph, new DevExpress.XtraTab.TabPageEventArgs(tabPage_Grid, 0));
             formClosingwithBackupActiveEvent += onApplicationExitWithBackupActive;
         }
