@@ -97,6 +97,7 @@ namespace ReportUtility
 			this.bsi_Alarm.AddItems(new DevExpress.XtraBars.BarItem[] { this.bbi_AlarmPC, this.bbi_AlarmDevice });
 			this.bbi_AlarmPC.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_49_pc;
 			this.bbi_AlarmDevice.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_50_target;
+			this.bbi_Export.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_Export_ItemClick);
 			this.bbi_Export.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_07_export;
 			this.bbi_Print.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_08_print;
 			this.bbi_Print.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_Print_ItemClick);

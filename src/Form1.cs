@@ -242,6 +242,11 @@ namespace ReportUtility
             await OpenZero(Static.ZERO_ON_TG);
         }
 
+        private void bbi_Export_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            Export();
+        }
+
         private async void bbi_Print_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             await Print();
@@ -412,6 +417,48 @@ namespace ReportUtility
             {
                 await PrintAlarm();
             }
+        }
+        #endregion
+
+        #region Export
+        /// <summary>
+        /// Ribbon "Export": the CSV of the visible tab (audit trail only when getCurrentActiveTable
+        /// allows it), written in ISO-8859-1 like the files the program reads, to file or, when
+        /// null, to the file the user picks. The generators leave the CSV empty for a file without
+        /// a device MAC or with titles, groups and units of different lengths.
+        /// </summary>
+        public void Export(string file = null)
+        {
+            if (tabControl_GridGraph.TabPages.Contains(tabPage_Grid))
+            {
+                Static.log.generateCsv();
+            }
+            else if (tabControl_GridGraph.TabPages.Contains(tabPage_AuditTrail))
+            {
+                if (getCurrentActiveTable() == null)
+                    return;
+                Static.log.generateAuditCsv();
+            }
+            else if (tabControl_GridGraph.TabPages.Contains(tabPage_Alarm))
+            {
+                Static.log.generateAlarmsCsv();
+            }
+            if (Static.listCsvToSave.Count == 0)
+            {
+                MessageBox.Show(Static.getString("msgbox.noexport"), Static.getString("msgbox.attention"));
+                return;
+            }
+            if (file == null)
+            {
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.Filter = "CSV (*.csv)|*.csv";
+                    if (dialog.ShowDialog() != DialogResult.OK)
+                        return;
+                    file = dialog.FileName;
+                }
+            }
+            System.IO.File.WriteAllLines(file, Static.listCsvToSave, System.Text.Encoding.GetEncoding("iso-8859-1"));
         }
         #endregion
 
