@@ -440,7 +440,12 @@ namespace ReportUtility
             } while (Static.RefreshZeroDir);
             if (dr != DialogResult.OK)
                 return;
+            await CaricaZero(where);
+        }
 
+        // Job C once the window is chosen (Static.dtStart/dtEnd over Static.listFilesZero): its files as one log.
+        public async Task CaricaZero(int where)
+        {
             Static.StartSplashModern(Static.getString("msgsplash.elabzero"), this);
             await Static.zero.OttieniElencoDaCaricare(where);
             if (Static.listFilesToLoad.Count == 0)
@@ -459,7 +464,7 @@ namespace ReportUtility
         }
 
         // File split in parts: device (path;name;size of OnLineFolder) or PC (path = the parts' folder, name = the chosen part, size unused).
-        private async Task OpenMultiple(int where, string path, string name, string size)
+        public async Task OpenMultiple(int where, string path, string name, string size)
         {
             string primo;
 

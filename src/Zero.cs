@@ -47,9 +47,7 @@ namespace ReportUtility {
 
 			ftpClient = new Ftp("ftp://" + ripetitore, user, pass);
 
-            if (ftpClient.directoryListSimple("dev/").Contains("disk")) {
-                Static.SDMounted = true;
-            }
+            Static.SDMounted = ftpClient.directoryListSimple("dev/").Contains("disk"); // per ripetitore: un altro senza SD non eredita la scheda
 
             if (Static.SDMounted) {
                 if (DefaultPath)
