@@ -652,7 +652,10 @@ namespace ReportUtility
 
         private void tSB_MinMaxConsole_Click(object sender, EventArgs e)
         {
+            // The flag follows the panel, which CheckAndManageError may have opened.
+            Static.ConsoleMinimized = Static.splitC_General.Collapsed;
             Static.manageCollaption();
+            Static.splitC_General.Collapsed = Static.ConsoleMinimized;
         }
         #endregion
 
@@ -998,8 +1001,7 @@ namespace ReportUtility
                 //se il lable deve essere visibile
                 if ((lbl_Argument.Visible) && (e.CrosshairLegendElements[i].SeriesPoint != null))
                 {
-                    // Tenths of a second are kept. The key format in getSingularity uses the same
-                    // precision, but with dots instead of colons in the time.
+                    // Tenths of a second are kept.
                     argument = e.CrosshairLegendElements[i].SeriesPoint.DateTimeArgument.ToString("yyyy/MM/dd HH:mm:ss.f");
                     if (Static.argument_on_title != argument)
                     {
@@ -1089,10 +1091,10 @@ namespace ReportUtility
         private string getSingularity(DateTime dt,string title, string text)
         {
             string res = text;
-            // The key is the point time formatted as "yyyy/MM/dd HH.mm.ss.f", a space, then the
-            // series name. This format must match the keys stored in listSingularityPoints. When
-            // no entry exists, the original text is returned.
-            string key = dt.ToString("yyyy/MM/dd HH.mm.ss.f") + " " + title;
+            // The key is the point time as the file writes it, "dd/MM/yyyy HH.mm.ss" (plus ".f"
+            // when there are tenths), a space, then the series name: the keys Log stores in
+            // listSingularityPoints. When no entry exists, the original text is returned.
+            string key = dt.ToString("dd/MM/yyyy HH.mm.ss.F", System.Globalization.CultureInfo.InvariantCulture) + " " + title;
             if (Static.listSingularityPoints.ContainsKey(key))
             {
                 res = Static.listSingularityPoints[key];

@@ -634,6 +634,7 @@ namespace ReportUtility
 
             Static.tsb_Cursor.Checked = false;
             Static.cursorEnabled = false;
+            Static.chartC_LogginEvents.CrosshairEnabled = DevExpress.Utils.DefaultBoolean.False;
             Static.tsb_Marker.Checked = false;
             Static.isGraphMarker = false;
             Static.log.setMarkersOnGraph();
@@ -3318,6 +3319,7 @@ namespace ReportUtility
                     axis.Title.Text = groupSeries;
                     axis.Title.Visibility = DevExpress.Utils.DefaultBoolean.True;
                     axis.Title.Font = new Font(axis.Title.Font.FontFamily, 8f);
+                    axis.Logarithmic = Static.isGraphLogarithmic;
                     Static.diagram.SecondaryAxesY.Add(axis);
                     // fine ASSI
                     Static.chartC_LogginEvents.Series.Add(serieEx.serie);

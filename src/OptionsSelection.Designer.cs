@@ -790,14 +790,12 @@ namespace ReportUtility
             // 
             // chkB_opt_gra_01
             // 
-            this.chkB_opt_gra_01.Enabled = false;
             this.chkB_opt_gra_01.Location = new System.Drawing.Point(3, 3);
             this.chkB_opt_gra_01.Name = "chkB_opt_gra_01";
             this.chkB_opt_gra_01.Size = new System.Drawing.Size(250, 20);
             this.chkB_opt_gra_01.TabIndex = 0;
             this.chkB_opt_gra_01.Text = "Enable Decimal/Logarithmic selection display";
             this.chkB_opt_gra_01.UseVisualStyleBackColor = true;
-            this.chkB_opt_gra_01.Visible = false;
             // 
             // chkB_opt_gra_02
             // 
