@@ -615,11 +615,12 @@ namespace ReportUtility
             if (chkB_AlarmLog.Checked == true)
             {
                 chkB_AlarmLog.BackColor = Color.LightGreen;
-                // When the view is inside a subfolder, it first returns one level toward the root
-                // before the grid is replaced by the single history row.
+                // When the view is inside a subfolder, it first returns to the root (not through
+                // Seleziona, which would send the history request) before the grid is replaced by
+                // the single history row.
                 if (buttonPrev.Enabled == true)
                 {
-                    Seleziona("..", "");
+                    PathTarget = DefaultPath; LoadFolder();
                     ButtonPrevEnabling();
                 }
                 SetHistoryGrid();
