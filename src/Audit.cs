@@ -138,7 +138,7 @@ namespace ReportUtility
                 List<string> al = Directory.GetFiles(folderAUD).ToList<string>();
                 foreach (string r in al)
                 {
-                    tok = r.Split('\\');
+                    tok = r.Split('\\', '/');
                     s = tok[tok.Length - 1];
                     if (s.StartsWith("AT_"))
                     {

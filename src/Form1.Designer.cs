@@ -91,11 +91,15 @@ namespace ReportUtility
 			this.bbi_ZeroDevice.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_50_target;
 			this.bsi_Audit.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_62_Audit;
 			this.bsi_Audit.AddItems(new DevExpress.XtraBars.BarItem[] { this.bbi_AuditPC, this.bbi_AuditDevice });
+			this.bbi_AuditPC.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_AuditPC_ItemClick);
 			this.bbi_AuditPC.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_49_pc;
+			this.bbi_AuditDevice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_AuditDevice_ItemClick);
 			this.bbi_AuditDevice.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_50_target;
 			this.bsi_Alarm.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_63_AlarmLog;
 			this.bsi_Alarm.AddItems(new DevExpress.XtraBars.BarItem[] { this.bbi_AlarmPC, this.bbi_AlarmDevice });
+			this.bbi_AlarmPC.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_AlarmPC_ItemClick);
 			this.bbi_AlarmPC.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_49_pc;
+			this.bbi_AlarmDevice.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_AlarmDevice_ItemClick);
 			this.bbi_AlarmDevice.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_50_target;
 			this.bbi_Export.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_07_export;
 			this.bbi_Print.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_08_print;
@@ -218,6 +222,8 @@ namespace ReportUtility
 			Static.gridControlRecipesT.Dock = System.Windows.Forms.DockStyle.Fill;
 			Static.gridControlAlarmsSt.Dock = System.Windows.Forms.DockStyle.Fill;
 			Static.gridControlAuditsT.Dock = System.Windows.Forms.DockStyle.Fill;
+			Static.gridViewAuditsT.ColumnHeaderClick += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderClickEventHandler(this.gridViewAuditsT_ColumnHeaderClick);
+			Static.gridViewAuditsT.CustomDrawColumnHeader += new DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventHandler(this.gridViewAuditsT_CustomDrawColumnHeader);
 			// 
 			// tabPage_Graph: chart, argument label, chart options
 			// 

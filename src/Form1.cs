@@ -127,10 +127,11 @@ namespace ReportUtility
         /// </summary>
         private void ShowOnlyTab(DevExpress.XtraTab.XtraTabPage page)
         {
-            foreach (DevExpress.XtraTab.XtraTabPage p in new[] { tabPage_Grid, tabPage_Graph, tabPage_Alarm, tabPage_AuditTrail })
-                if (p != page) tabControl_GridGraph.TabPages.Remove(p);
+            // Shown first: Mono paints a tab control left without pages at once when the focus was on a removed page.
             if (!tabControl_GridGraph.TabPages.Contains(page)) tabControl_GridGraph.TabPages.Add(page);
             tabControl_GridGraph.SelectedTabPage = page;
+            foreach (DevExpress.XtraTab.XtraTabPage p in new[] { tabPage_Grid, tabPage_Graph, tabPage_Alarm, tabPage_AuditTrail })
+                if (p != page) tabControl_GridGraph.TabPages.Remove(p);
         }
 
         private void CancellaCartellaInAppData()
@@ -151,6 +152,7 @@ namespace ReportUtility
             ofd.Filter = "Report (*.csv;*.cry;*.adt;*.ady)|*.csv;*.cry;*.adt;*.ady";
             if (ofd.ShowDialog() != DialogResult.OK) return;
             string name = System.IO.Path.GetFileName(ofd.FileName);
+            Static.online_iFileAlia = "";
             if (Static.isFileAudit("", name))
             {
                 Static.log.apriAuditTrail(ofd.FileName);
@@ -162,7 +164,6 @@ namespace ReportUtility
             }
             else
             {
-                Static.online_iFileAlia = "";
                 Static.log.apri(ofd.FileName);
                 Static.log.PreparaTab();
                 Static.lbl_Header.Text = Static.NameReportManaged;
@@ -208,11 +209,7 @@ namespace ReportUtility
 
             if (alarm)
             {
-                // The device's file carries no date: the export header uses the download time.
-                Static.DateFileAlarm = DateTime.Now.ToString("yyyy_MM_dd");
-                Static.TimeFileAlarm = DateTime.Now.ToString("HH_mm_ss");
-                Static.log.apriAlarmHistory(local);
-                ShowOnlyTab(tabPage_Alarm);
+                ApriStoricoAllarmi(local);
             }
             else if (audit)
             {
@@ -230,6 +227,26 @@ namespace ReportUtility
         private async void bbi_OpenDevice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             await OpenFromDevice();
+        }
+
+        private async void bbi_AuditPC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenAudit(Static.AUDIT_ON_PC);
+        }
+
+        private async void bbi_AuditDevice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenAudit(Static.AUDIT_ON_TG);
+        }
+
+        private async void bbi_AlarmPC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenAlarm(Static.AUDIT_ON_PC);
+        }
+
+        private async void bbi_AlarmDevice_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            await OpenAlarm(Static.AUDIT_ON_TG);
         }
 
         private async void bbi_ZeroPC_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -456,6 +473,128 @@ namespace ReportUtility
             Static.log.CheckAndManageError();
             Static.log.PreparaTab();
             Static.lbl_Header.Text = Static.NameReportManaged;
+        }
+
+        // Audit trail from the PC archive or a device (ribbon Audit trail › PC / Device): the range, then CaricaAudit.
+        private async Task OpenAudit(int where)
+        {
+            if (where == Static.AUDIT_ON_PC)
+            {
+                if (Static.archive.ShowDialog() != DialogResult.OK || Static.targetArchiveSelected == "")
+                    return;
+            }
+            else
+            {
+                if (Static.onLine.ShowDialog() != DialogResult.OK || Static.targetOnLineSelected == null)
+                    return;
+                // As OnLineFolder's refresh: the device first writes its latest rows to a file.
+                Target t = Static.targetOnLineSelected;
+                Ftp ftp = new Ftp("ftp://" + t.nodoRete.nr_ip, t.user, t.pasw);
+                Static.bck.RequestAuditTrail(ref ftp, "READ");
+                AttendiRichiesta(ftp, "data/transfer/audit_trail.ind");
+            }
+            Static.audit.OttieniElencoAudit(where, true);
+            if (Static.countFilesAudit == 0)
+            {
+                MessageBox.Show(Static.getString("msgbox.nofile"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Static.auditSelection.SetBounds(Static.dtFirst, Static.dtLast);
+            if (Static.auditSelection.ShowDialog() != DialogResult.OK)
+                return;
+            await CaricaAudit(where);
+        }
+
+        /// <summary>
+        /// Job E once the range is chosen (Static.dtStart/dtEnd): the files of the window as one
+        /// audit trail, its header fields (#ALIA#, #DAT1#, #DAT2#, #MAC_#), then only the Audit tab.
+        /// </summary>
+        public async Task CaricaAudit(int where)
+        {
+            if (where == Static.AUDIT_ON_PC)
+                Static.online_iFileAlia = Static.targetArchiveSelected;
+            Static.StartSplashModern(Static.getString("msgsplash.elabaudit"), this);
+            await Static.audit.OttieniElencoDaCaricare(where);
+            if (Static.listFilesToLoad.Count == 0)
+            {
+                Static.CloseSplashModern();
+                MessageBox.Show(Static.getString("msgbox.nofile"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            Static.log.ClearAll();
+            Static.auditFilter.Clear();
+            Static.log.elaboraSequenzaAuditTrail();
+            Static.iFileDate = Static.dtStart.ToString();
+            Static.iFileDat2 = Static.dtEnd.ToString();
+            Static.iFileMac_ = Static.fileReadMacAddress;
+            Static.CloseSplashModern();
+            Static.log.CheckAndManageError();
+            ShowOnlyTab(tabPage_AuditTrail);
+        }
+
+        // Alarm history from the PC archive (a .his in <DatalogPath>\<alias>\.AlarmHistory) or from a device.
+        private async Task OpenAlarm(int where)
+        {
+            string file;
+            if (where == Static.AUDIT_ON_PC)
+            {
+                if (Static.archive.ShowDialog() != DialogResult.OK || Static.targetArchiveSelected == "")
+                    return;
+                OpenFileDialog ofd = new OpenFileDialog();
+                ofd.InitialDirectory = System.IO.Path.Combine(Static.opt_bck_DatalogPath, Static.targetArchiveSelected, ".AlarmHistory");
+                ofd.Filter = "Alarm history (*.his)|*.his";
+                if (ofd.ShowDialog() != DialogResult.OK) return;
+                file = ofd.FileName;
+                Static.online_iFileAlia = "";
+            }
+            else
+            {
+                if (Static.onLine.ShowDialog() != DialogResult.OK || Static.targetOnLineSelected == null)
+                    return;
+                // As OnLineFolder's alarm button: the device rewrites the history, then it is downloaded.
+                Target t = Static.targetOnLineSelected;
+                Ftp ftp = new Ftp("ftp://" + t.nodoRete.nr_ip, t.user, t.pasw);
+                Static.bck.RequestAlarmHistory(ref ftp);
+                if (!AttendiRichiesta(ftp, "data/transfer/alarm_log.ind"))
+                {
+                    MessageBox.Show(Static.getString("msgbox.ipwrong"), Static.getString("msgbox.attention"), MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
+                file = System.IO.Path.Combine(Static.temporaryFolderName, "alarm_log.his");
+                Static.StartSplashModern(Static.getString("msgsplash.openalarmhis"), this);
+                await ftp.download("data/history/alarm_log.his", file);
+                Static.CloseSplashModern();
+            }
+            ApriStoricoAllarmi(file);
+        }
+
+        /// <summary>
+        /// Job F once the file is on the PC. DateFileAlarm/TimeFileAlarm (the export's Name line) take
+        /// the form Backup gives the copies, yyyy_MM_dd__HH_mm_ss_alarm_log.his: from the name, or for
+        /// any other name (a device's download) from the file's time.
+        /// </summary>
+        public void ApriStoricoAllarmi(string file)
+        {
+            DateTime quando;
+            string nome = System.IO.Path.GetFileName(file);
+            if (nome.Length < 20 || !DateTime.TryParseExact(nome.Substring(0, 20), "yyyy_MM_dd__HH_mm_ss", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out quando))
+                quando = System.IO.File.GetLastWriteTime(file);
+            Static.DateFileAlarm = quando.ToString("yyyy_MM_dd");
+            Static.TimeFileAlarm = quando.ToString("HH_mm_ss");
+            Static.log.apriAlarmHistory(file);
+            ShowOnlyTab(tabPage_Alarm);
+        }
+
+        // Waits at most 2 s, as OnLineFolder does, for the device to take a request file away; true when it did.
+        private static bool AttendiRichiesta(Ftp ftp, string richiesta)
+        {
+            DateTime inizio = DateTime.Now;
+            while (ftp.existFile(richiesta))
+            {
+                if (DateTime.Now.Subtract(inizio).TotalSeconds >= 2) return false;
+                Application.DoEvents();
+            }
+            return true;
         }
 
         // File split in parts: device (path;name;size of OnLineFolder) or PC (path = the parts' folder, name = the chosen part, size unused).
@@ -955,6 +1094,62 @@ namespace ReportUtility
             Console.Out.WriteLine("======================================");
 
             #endregion
+        }
+        #endregion
+
+        #region Audit grid headers
+        /// <summary>
+        /// Left click on an audit header sorts by that column; right click on a column AuditFilter
+        /// has a section for opens the filter there, under the pointer, and applies it. Both act on
+        /// the table's DefaultView, which the grid follows (Log.PopulateGridAudits).
+        /// </summary>
+        private void gridViewAuditsT_ColumnHeaderClick(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderClickEventArgs e)
+        {
+            int colonna = Static.dataSetAudit.Tables[0].Columns.IndexOf(e.Column.FieldName);
+            if (e.Button == MouseButtons.Left)
+            {
+                SortExecution(colonna);
+            }
+            else if (e.Button == MouseButtons.Right && FiltroColonna(colonna) != null)
+            {
+                Point p = GetPositionInForm(Static.gridControlAuditsT);
+                p.Offset(e.Location);
+                Static.auditFilter.StartPosition = FormStartPosition.Manual;
+                Static.auditFilter.Location = PointToScreen(p);
+                Static.auditFilter.Index = colonna;
+                Static.auditFilter.ShowDialog();
+                Static.dataSetAudit.Tables[0].DefaultView.RowFilter = Static.auditFilter.Filter;
+            }
+        }
+
+        /// <summary>
+        /// An audit header as the grid draws it, with Order[Filter]&lt;ASC1|DESC1|ASC2|DESC2|None&gt;
+        /// at its right, from orderColumnSorted and the column's AuditFilter section.
+        /// </summary>
+        private void gridViewAuditsT_CustomDrawColumnHeader(object sender, DevExpress.XtraGrid.Views.Grid.ColumnHeaderCustomDrawEventArgs e)
+        {
+            string ordine = null;
+            if (Static.dataSetAudit.Tables[0].DefaultView.Sort != "")
+                orderColumnSorted.TryGetValue(e.Column.FieldName, out ordine);
+            bool filtro = FiltroColonna(Static.dataSetAudit.Tables[0].Columns.IndexOf(e.Column.FieldName)) == true;
+            e.DefaultDraw();
+            e.Graphics.DrawImage((Image)Properties.Resources.ResourceManager.GetObject("Order" + (filtro ? "Filter" : "") + (ordine ?? (filtro ? "" : "None"))),
+                e.Bounds.Right - 18, e.Bounds.Top + (e.Bounds.Height - 16) / 2, 16, 16);
+            e.Handled = true;
+        }
+
+        // Whether Static.auditFilter filters that audit column; null when it has no section for it.
+        private bool? FiltroColonna(int colonna)
+        {
+            switch (colonna)
+            {
+                case Static.COL_DGV_ADT_DATET: return Static.auditFilter.IsDateTimeFiltered;
+                case Static.COL_DGV_ADT_USERS: return Static.auditFilter.IsUserFiltered;
+                case Static.COL_DGV_ADT_GROUP: return Static.auditFilter.IsGroupFiltered;
+                case Static.COL_DGV_ADT_DESCR: return Static.auditFilter.IsDescrFiltered;
+                case Static.COL_DGV_ADT_NOTE_: return Static.auditFilter.IsNoteFiltered;
+            }
+            return null;
         }
         #endregion
 

@@ -111,8 +111,10 @@ namespace ReportUtility
                     // An audit name holds two 15-character timestamps: at index 3, and at index 19
                     // after one separator character. A name shorter than 34 characters throws
                     // here.
-                    Static.DateTime1AuditTrail = NomeFile.Substring(3, 15);
-                    Static.DateTime2AuditTrail = NomeFile.Substring(19, 15);
+                    // The archive's 43-character names (AT_<range>_<start>_<end>) hold them 5 further on.
+                    int o = NomeFile.Length == 43 ? 5 : 0;
+                    Static.DateTime1AuditTrail = NomeFile.Substring(3 + o, 15);
+                    Static.DateTime2AuditTrail = NomeFile.Substring(19 + o, 15);
 
                     Static.AuditPathName = NomeFile;
                     Static.AuditOnlyName = NomeFile;
@@ -2640,6 +2642,8 @@ namespace ReportUtility
                     }
                 }
 
+                // The grid shows the DefaultView as Form1 sorts (SortExecution) and filters it (AuditFilter).
+                Static.dataSetAudit.Tables[0].DefaultView.ListChanged += (s, e) => this.populateAuditTrailGrid();
                 this.populateAuditTrailGrid();
             }
 
@@ -2665,7 +2669,7 @@ namespace ReportUtility
             datasetNew.Tables["Table"].Columns["Date"].DataType = typeof(DateTime);
             datasetNew.Tables["Table"].Columns["Time"].DataType = typeof(TimeSpan);
 
-            foreach (DataRow dr in Static.dataSetAudit.Tables[0].Rows)
+            foreach (DataRowView dr in Static.dataSetAudit.Tables[0].DefaultView)
             {
                 string appoString = dr["Date"].ToString();
                 // The Date column already holds "date time", joined in addAudit. The time part is
@@ -2700,6 +2704,7 @@ namespace ReportUtility
             foreach (DevExpress.XtraGrid.Columns.GridColumn c in Static.gridViewAuditsT.Columns)
             {
                 c.ColumnEdit = riME;
+                c.OptionsColumn.AllowSort = DevExpress.Utils.DefaultBoolean.False;
             }
             Static.gridViewAuditsT.OptionsView.RowAutoHeight = true;
             Static.gridViewAuditsT.OptionsBehavior.ReadOnly = true;

@@ -44,6 +44,8 @@ namespace DevExpress.XtraGrid
                 e.FormattingApplied = true;
             };
             Grid.CellPainting += PaintWrapped;
+            Grid.CellPainting += (s, e) => { if (e.RowIndex == -1 && e.ColumnIndex >= 0 && mainView != null) mainView.DrawHeader(e); };
+            Grid.ColumnHeaderMouseClick += (s, e) => { if (mainView != null) mainView.ClickHeader(e); };
             Grid.DataBindingComplete += (s, e) => { if (mainView != null) mainView.QueueFitRows(); };
             Grid.ColumnWidthChanged += (s, e) => { if (mainView != null) mainView.QueueFitRows(); };
         }
@@ -118,6 +120,31 @@ namespace DevExpress.XtraGrid
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+    public delegate void ColumnHeaderClickEventHandler(object sender, ColumnHeaderClickEventArgs e);
+    public delegate void ColumnHeaderCustomDrawEventHandler(object sender, ColumnHeaderCustomDrawEventArgs e);
+
+    /// <summary>GridView.ColumnHeaderClick: the column, the mouse button and the point in the grid's client area.</summary>
+    public class ColumnHeaderClickEventArgs : EventArgs
+    {
+        internal ColumnHeaderClickEventArgs(GridColumn column, MouseButtons button, Point location) { Column = column; Button = button; Location = location; }
+        public GridColumn Column { get; private set; }
+        public MouseButtons Button { get; private set; }
+        public Point Location { get; private set; }
+    }
+
+    /// <summary>GridView.CustomDrawColumnHeader: paints one header; with Handled the grid draws nothing more.</summary>
+    public class ColumnHeaderCustomDrawEventArgs : EventArgs
+    {
+        readonly DataGridViewCellPaintingEventArgs cell;
+        internal ColumnHeaderCustomDrawEventArgs(GridColumn column, DataGridViewCellPaintingEventArgs cell) { Column = column; this.cell = cell; }
+        public GridColumn Column { get; private set; }
+        public Graphics Graphics { get { return cell.Graphics; } }
+        public Rectangle Bounds { get { return cell.CellBounds; } }
+        public bool Handled { get; set; }
+        /// <summary>The header as the grid draws it: background, border and caption.</summary>
+        public void DefaultDraw() { cell.Paint(cell.CellBounds, DataGridViewPaintParts.All); }
+    }
+
     /// <summary>Column model and row access of a GridControl; rows are those of the bound list.</summary>
     public class GridView : Component
     {
@@ -129,6 +156,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridControl GridControl { get; internal set; }
+        public event ColumnHeaderClickEventHandler ColumnHeaderClick;
+        public event ColumnHeaderCustomDrawEventHandler CustomDrawColumnHeader;
         public GridColumnCollection Columns { get; private set; }
         public GridOptionsView OptionsView { get; private set; }
         public GridOptionsBehavior OptionsBehavior { get; private set; }
@@ -170,6 +199,22 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (c.View.AutoSizeMode == DataGridViewAutoSizeColumnMode.Fill) c.View.FillWeight = w;
                 else c.View.Width = w;
             }
+            Grid.PerformLayout(); // Mono's grid shares fill widths out again only on a layout
+        }
+
+        internal void ClickHeader(DataGridViewCellMouseEventArgs e)
+        {
+            if (ColumnHeaderClick == null) return;
+            Rectangle r = Grid.GetCellDisplayRectangle(e.ColumnIndex, -1, false);
+            ColumnHeaderClick(this, new ColumnHeaderClickEventArgs((GridColumn)Grid.Columns[e.ColumnIndex].Tag, e.Button, new Point(r.X + e.X, r.Y + e.Y)));
+        }
+
+        internal void DrawHeader(DataGridViewCellPaintingEventArgs e)
+        {
+            if (CustomDrawColumnHeader == null) return;
+            var a = new ColumnHeaderCustomDrawEventArgs((GridColumn)Grid.Columns[e.ColumnIndex].Tag, e);
+            CustomDrawColumnHeader(this, a);
+            e.Handled = a.Handled;
         }
 
         // Re-creates the columns from the bound source's schema, in source order.
