@@ -39,14 +39,19 @@ namespace DevExpress.XtraTab
                 Selected(this, new TabPageEventArgs(SelectedTab as XtraTabPage, SelectedIndex));
         }
 
-        /// <summary>Mono leaves the page that becomes selected hidden when the selected page is removed.</summary>
+        /// <summary>Mono leaves the page that becomes selected hidden when the selected page is removed: once the
+        /// removal is done, the selection is made again.</summary>
         protected override void OnControlRemoved(ControlEventArgs e)
         {
             base.OnControlRemoved(e);
-            int index = SelectedIndex;
-            if (index < 0) return;
-            SelectedIndex = -1;
-            SelectedIndex = index;
+            if (IsHandleCreated)
+                BeginInvoke((Action)(() =>
+                {
+                    int index = SelectedIndex;
+                    if (index < 0) return;
+                    SelectedIndex = -1;
+                    SelectedIndex = index;
+                }));
         }
 
         // The designer brackets its settings with these; a TabControl needs no deferred work.
