@@ -116,6 +116,7 @@ namespace ReportUtility
 			this.tsb_Option.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tsb_Option_ItemClick);
 			this.tSB_Backup.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_04_backup;
 			this.tSB_Backup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.tSB_Backup_ItemClick);
+			this.bbi_Network.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_Network_ItemClick);
 			this.bbi_Network.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_21_network;
 			this.bbi_About.ImageOptions.Image = global::ReportUtility.Properties.Resources.ico_52_about;
 			this.bbi_About.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.bbi_About_ItemClick);

@@ -60,6 +60,7 @@ namespace ReportUtility
             Static.log.PreparaTab();
             tabControl_GridGraph_Selected(tabControl_GridGraph, new DevExpress.XtraTab.TabPageEventArgs(tabPage_Grid, 0));
             formClosingwithBackupActiveEvent += onApplicationExitWithBackupActive;
+            Static.rete.Refresh();
         }
 
         /// <summary>
@@ -281,6 +282,15 @@ namespace ReportUtility
         private void tSB_Backup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             backupTiming.startStopBackup(tSB_Backup.Checked);
+        }
+
+        private void bbi_Network_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            // Outside Options the chosen row has nowhere to go: OK fills a throw-away Target.
+            Static.rete.Refresh();
+            Static.ts.Connect(new Target());
+            Static.ts.ReloadOnLineTargetsOnGrid();
+            Static.ts.ShowDialog();
         }
 
         private void bbi_About_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -18,7 +18,9 @@ namespace ReportUtility
             Application.SetCompatibleTextRenderingDefault(false);
 
             Process p = AppUtils.getCurrentProcessName();
-            if (AppUtils.checkForProcessRunning(p) && !AppUtils.isRestartRequired())
+            // The restart marker is read (and so removed) first: the restarting instance may
+            // already have ended, and under Mono other instances are named "mono-sgen".
+            if (!AppUtils.isRestartRequired() && AppUtils.checkForProcessRunning(p))
             {
                 AppUtils.BringProcessToFront(p.ProcessName);
                 return;
