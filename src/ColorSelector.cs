@@ -50,8 +50,9 @@ namespace ReportUtility
 			get
 			{
 				// The swatch's BackColor is the stored colour, so colorSelected is not kept in
-				// step.
-				return lbl_color_selected.BackColor;
+				// step. Returned unnamed, so ColorTranslator.ToHtml gives "#RRGGBB" (Mono's
+				// FromHtml names known colours, e.g. White, which the options then see as changed).
+				return Color.FromArgb(lbl_color_selected.BackColor.ToArgb());
 			}
 			set
 			{

@@ -272,7 +272,7 @@ namespace ReportUtility
 
                     if (goSection("options;chart"))
                     {
-                        Static.xml_chart_Abilitation_ButtonDecLog = false;
+                        Static.xml_chart_Abilitation_ButtonDecLog = getAttributeValueBoolean("chart_Abilitation_ButtonDecLog", Static.def_opt_chart_Abilitation_ButtonDecLog);
                         Static.xml_chart_DateTime_Separated = getAttributeValueBoolean("chart_DateTime_Separated", Static.def_opt_chart_DateTime_Separated);
                         Static.xml_chart_Color_Grid = getAttributeValue("chart_Color_Grid", Static.def_opt_chart_Color_Grid);
                         Static.xml_chart_Color_Cursor = getAttributeValue("chart_Color_Cursor", Static.def_opt_chart_Color_Cursor);

@@ -1368,6 +1368,7 @@ namespace ReportUtility
             this.xTabP4,
             this.xTabP5,
             this.xTabP6});
+            this.xtraTabControl1.Selected += new DevExpress.XtraTab.TabPageEventHandler(this.tabControl1_SelectedIndexChanged);
             // 
             // xTabP1
             // 

@@ -433,8 +433,8 @@ namespace ReportUtility
         {
             getModOptionsFromComponents();
 
-            // Reset Grid se scelta pagina scan
-            if (xtraTabControl1.SelectedTabPageIndex == 4) {
+            // Reset Grid se scelta pagina scan (xTabP6, Targets)
+            if (xtraTabControl1.SelectedTabPageIndex == 5) {
                 resetGridTargetRowSelection();
             }
 
@@ -479,7 +479,9 @@ namespace ReportUtility
                 // form's find button is hidden, since the address already comes from the scan.
                 EsitoScansione.user = Static.def_opt_device_User;
                 EsitoScansione.pasw = Static.def_opt_device_Pasw;
-                myTarget.setIndex(Static.indexDeviceOnListManaged);
+                // Every field is reset from the scanned Target (its nick and the default backup
+                // settings), so the reused dialog keeps nothing of the previous device.
+                myTarget.setAll(Static.indexDeviceOnListManaged, EsitoScansione);
                 myTarget.setAlias(EsitoScansione.nodoRete.nr_alias);
                 myTarget.setIp(EsitoScansione.nodoRete.nr_ip);
                 myTarget.setMac(EsitoScansione.nodoRete.nr_mac);
@@ -657,7 +659,8 @@ namespace ReportUtility
             newEl.nodoRete.nr_ip = Static.def_opt_device_Ip;
             newEl.nodoRete.nr_mac = Static.last_false_device_Mac;
 
-            myTarget.setIndex(Static.indexDeviceOnListManaged);
+            // Always a new device (-1), with every field reset from newEl's defaults.
+            myTarget.setAll(-1, newEl);
             myTarget.setAlias("");
             myTarget.setIp(newEl.nodoRete.nr_ip);
             myTarget.setMac(newEl.nodoRete.nr_mac);
@@ -751,7 +754,11 @@ namespace ReportUtility
                     if (str_ip != est_ip) {
                         // Grid
                         dGV_TargetInserted.Rows[i].Cells[6].Value = str_ip;
-                        Static.opt_device_Ip[i] = str_ip;
+                        // Rows follow the mod_ order; the active slot is found by MAC (they differ
+                        // after a delete in this dialog).
+                        int iOpt = Array.IndexOf(Static.opt_device_Mac, chiave, 0, Static.opt_gen_DevicesNumber);
+                        if (iOpt != -1)
+                            Static.opt_device_Ip[iOpt] = str_ip;
                         // Manage target mod
                         if (Static.anagraficaTarget.managed_target_mod.ContainsKey(chiave)) {
                             indexO = Static.anagraficaTarget.managed_target_mod.IndexOfKey(chiave);
@@ -1127,9 +1134,6 @@ namespace ReportUtility
             chkB_opt_gra_04.Text = Static.getString("cfg.graph.axixx.stagger");
             chkB_opt_gra_05.Text = Static.getString("cfg.graph.axixx.rotate");
             chkB_opt_gra_06.Text = Static.getString("cfg.graph.axixx.hide");
-
-            // Runs after line 1025, so lbl_opt_gen_003 ends up with this text.
-            lbl_opt_gen_003.Text = Static.getString("cfg.graph.interval.v");
 
             cs_opt_gra_1_001.TextToShow = Static.getString("cfg.graph.color.grid");
             cs_opt_gra_1_002.TextToShow = Static.getString("cfg.graph.color.area");

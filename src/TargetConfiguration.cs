@@ -42,6 +42,14 @@ namespace ReportUtility
             setBckMoveType(bck_Move_Type1, bck_Move_Type2, bck_Move_Type3);
         }
 
+        /// <summary>
+        /// Fills every field from a Target, e.g. a new one that holds the defaults.
+        /// </summary>
+        public void setAll(int index, Target t)
+        {
+            setAll(index, t.nodoRete.nr_alias, t.nodoRete.nr_nickName, t.nodoRete.nr_mac, t.nodoRete.nr_ip, t.nodoRete.nr_tipoStrumento, t.user, t.pasw, t.bck_Abilitation, t.bck_Abilitation_Timing, t.bck_Abilitation_Cycling, t.bck_Timing_Check_1, t.bck_Timing_Check_2, t.bck_Timing_Check_3, t.bck_Timing_Check_4, t.bck_Timing_Selection_1, t.bck_Timing_Selection_2, t.bck_Timing_Selection_3, t.bck_Timing_Selection_4, t.bck_Cycling_Selection, t.bck_Abilitation_Type1, t.bck_Abilitation_Type2, t.bck_Abilitation_Type3, t.bck_Move_Type1, t.bck_Move_Type2, t.bck_Move_Type3);
+        }
+
         public void setIndex(int index)
         {
             indexOfTarget = index;
@@ -263,8 +271,11 @@ namespace ReportUtility
             {
                 mac = txt_cfg_03.Text;
 
+                // A new Target takes the place of the edited one, which managed_target (the active
+                // options) shares, so that Cancel in Options still throws the edit away.
                 int smIndex = Static.anagraficaTarget.managed_target_mod.IndexOfKey(mac);
-                t = (Target)Static.anagraficaTarget.managed_target_mod.GetByIndex(smIndex);
+                t = new Target();
+                Static.anagraficaTarget.managed_target_mod.SetByIndex(smIndex, t);
             }
             else
             {
@@ -309,6 +320,9 @@ namespace ReportUtility
                 t.nodoRete.nr_tipoStrumento = "3850";
             }
 
+            t.user = txt_cfg_06.Text;
+            t.pasw = txt_cfg_07.Text;
+
             t.bck_Abilitation = cb_cfg_08.Checked;
             t.bck_Abilitation_Timing = cb_cfg_09_01.Checked;
             t.bck_Abilitation_Cycling = cb_cfg_09_02.Checked;
@@ -345,9 +359,6 @@ namespace ReportUtility
             Static.mod_device_Mac[indexOfTarget] = t.nodoRete.nr_mac;
             Static.mod_device_Nick[indexOfTarget] = t.nodoRete.nr_nickName;
             Static.mod_device_Type[indexOfTarget] = t.nodoRete.nr_tipoStrumento;
-            // User and password come from t, not from the text boxes. In edit mode they are the
-            // Target's existing values, and for a new Target they are whatever its constructor
-            // sets.
             Static.mod_device_User[indexOfTarget] = t.user;
             Static.mod_device_Pasw[indexOfTarget] = t.pasw;
 
