@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ReportUtility.Tests
+{
+    public class OptionsTests
+    {
+        const string Mac = "00-0C-C6-AB-CD-EF";
+
+        /// <summary>
+        /// Every opt_ field by name, arrays joined, for comparing whole configurations.
+        /// </summary>
+        static Dictionary<string, string> Snapshot()
+        {
+            return typeof(Static).GetFields(BindingFlags.Public | BindingFlags.Static)
+                .Where(f => f.Name.StartsWith("opt_"))
+                .ToDictionary(f => f.Name, f => f.GetValue(null) is Array a ? string.Join("|", a.Cast<object>()) : Convert.ToString(f.GetValue(null)));
+        }
+
+        /// <summary>
+        /// What a start does with the saved file: defaults, read, the active devices.
+        /// </summary>
+        static void NextStart()
+        {
+            Static.reloadDefaultValues();
+            new ManageConfiguration().ReadXmlCfg();
+            Static.XmlToOpt();
+            Static.anagraficaTarget.populate_managed_target_from_options();
+        }
+
+        /// <summary>
+        /// One configured device at 127.0.0.1, as the options hold it after a start.
+        /// </summary>
+        static void ConfigureDevice(string user)
+        {
+            Static.opt_gen_DevicesNumber = 1;
+            Static.opt_device_Alias[0] = "LAB";
+            Static.opt_device_Ip[0] = "127.0.0.1";
+            Static.opt_device_Mac[0] = Mac;
+            Static.opt_device_Type[0] = "2850";
+            Static.opt_device_User[0] = user;
+            Static.anagraficaTarget.populate_managed_target_from_options();
+        }
+
+        static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        [Fact]
+        public void EverySectionSurvivesSaveAndNextStart()
+        {
+            TestApp.Start();
+            string cfg = Static.workingDirectoryPath + "\\reportutility.xml";
+            string original = File.ReadAllText(cfg);
+            try
+            {
+                Static.reloadDefaultValues();
+                Static.opt_gen_Language = Static.Languages.Find(l => l.EndsWith("[it-IT]"));
+                Static.opt_gen_NetRetry = 5;
+                Static.opt_bck_DatalogPath = "/tmp/archive";
+                Static.opt_bck_DisableAutomaticRefresh = !Static.def_opt_bck_DisableAutomaticRefresh;
+                Static.opt_ntp_Abilitation = !Static.def_opt_ntp_Abilitation;
+                Static.opt_print_Footer_A = "#PAGE#";
+                Static.opt_csv_TimeFormat = "HH:mm";
+                Static.opt_chart_Abilitation_ButtonDecLog = !Static.def_opt_chart_Abilitation_ButtonDecLog;
+                Static.opt_chart_Color_Grid = "#123456";
+                ConfigureDevice("operator");
+                Static.opt_device_bck_Move_Type2[0] = !Static.def_opt_device_bck_Move_Type2;
+                Static.anagraficaTarget.populate_managed_target_from_options();
+                new ManageConfiguration().SaveXmlCfg();
+                Dictionary<string, string> saved = Snapshot();
+
+                Static.reloadDefaultValues();
+                var reset = Snapshot().Where(kv => kv.Value != saved[kv.Key]).Select(kv => kv.Key).ToList();
+                foreach (string section in new[] { "opt_gen_", "opt_bck_", "opt_ntp_", "opt_print_", "opt_csv_", "opt_chart_", "opt_device_" })
+                    Assert.Contains(reset, k => k.StartsWith(section));
+
+                new ManageConfiguration().ReadXmlCfg();
+                Static.XmlToOpt();
+                Dictionary<string, string> read = Snapshot();
+                foreach (string key in saved.Keys)
+                    Assert.True(saved[key] == read[key], key + ": saved " + saved[key] + ", read " + read[key]);
+            }
+            finally
+            {
+                File.WriteAllText(cfg, original);
+                NextStart();
+            }
+        }
+
+        [Fact]
+        public void DeviceDialogKeepsTypedCredentialsAndCancelDropsThem()
+        {
+            TestApp.Start();
+            try
+            {
+                ConfigureDevice("root");
+                Static.execOptToMod();
+                TargetConfiguration dialog = new TargetConfiguration();
+                dialog.setAll(0, (Target)Static.anagraficaTarget.managed_target_mod.GetByIndex(0));
+                dialog.Show();
+                Application.DoEvents();
+                Find<TextBox>(dialog, "txt_cfg_06").Text = "operator";
+                Find<TextBox>(dialog, "txt_cfg_07").Text = "secret";
+                Find<Button>(dialog, "button_cfg_Ok").PerformClick();
+                dialog.Close();
+
+                Assert.Equal("operator", Static.mod_device_User[0]);
+                Assert.Equal("secret", ((Target)Static.anagraficaTarget.managed_target_mod.GetByIndex(0)).pasw);
+                // Not applied yet: Cancel in Options would leave the active device as it was.
+                Assert.Equal("root", ((Target)Static.anagraficaTarget.managed_target.GetByIndex(0)).user);
+
+                Static.execModToOpt();
+                Assert.Equal("operator", Static.opt_device_User[0]);
+                Assert.Equal("secret", Static.opt_device_Pasw[0]);
+            }
+            finally
+            {
+                NextStart();
+            }
+        }
+
+        [Fact]
+        public void ScanFindsTheRecorderAsA2850WithItsNick()
+        {
+            TestApp.Start();
+            string recorder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/recorder/recorder.py"));
+            Process p = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + recorder + "\" --mac " + Mac + " --nick X --ftp-port 2121") { UseShellExecute = false });
+            FieldInfo running = typeof(Rete).GetField("scanInExecution", BindingFlags.NonPublic | BindingFlags.Instance);
+            try
+            {
+                // Modbus answers once the port accepts.
+                for (int i = 0; ; i++)
+                {
+                    try { new System.Net.Sockets.TcpClient("127.0.0.1", 502).Close(); break; }
+                    catch (System.Net.Sockets.SocketException) { Assert.True(i < 100, "recorder did not start"); Thread.Sleep(100); }
+                }
+                // A device at 127.0.0.1 is never in the ARP table: the scan reaches it as a
+                // configured target.
+                ConfigureDevice("root");
+                while ((bool)running.GetValue(Static.rete)) Thread.Sleep(50);
+                Static.StartingExecuted = false;
+                Static.rete.Refresh();
+                for (int i = 0; !Static.StartingExecuted; i++) { Assert.True(i < 300, "scan did not end"); Thread.Sleep(100); }
+
+                Target found = (Target)Static.anagraficaTarget.filtered_target[Mac];
+                Assert.NotNull(found);
+                Assert.Equal("2850", found.nodoRete.nr_tipoStrumento);
+                Assert.Equal("X", found.nodoRete.nr_nickName);
+                Assert.Equal("127.0.0.1", found.nodoRete.nr_ip);
+            }
+            finally
+            {
+                p.Kill();
+                p.WaitForExit();
+                NextStart();
+            }
+        }
+    }
+}
