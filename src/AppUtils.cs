@@ -34,8 +34,10 @@ namespace ReportUtility
         {
             string procName = process.ProcessName;
 
-            int count = Process.GetProcesses().Where(p => p.ProcessName == procName).Count();
-            if (count > 1)
+            // GetProcessesByName skips processes that end meanwhile (under Mono reading their name
+            // would throw); under Mono the other instance is found by its saved window only.
+            int count = Process.GetProcessesByName(procName).Length;
+            if (count > 1 || Process.GetProcesses().Any(p => savedWindow(p) != IntPtr.Zero))
             {
                 return true;
             }
@@ -49,7 +51,7 @@ namespace ReportUtility
         /// </summary>
         public static void BringProcessToFront(Process process)
         {
-            IntPtr handle = process.MainWindowHandle;
+            IntPtr handle = process.MainWindowHandle != IntPtr.Zero ? process.MainWindowHandle : savedWindow(process);
             if (IsIconic(handle))
             {
                 ShowWindow(handle, SW_RESTORE);
@@ -66,14 +68,44 @@ namespace ReportUtility
         {
             // Skips this process and any process without a main window, whose handle would be
             // zero.
-            foreach (var process in Process.GetProcesses().ToList())
+            foreach (var process in Process.GetProcessesByName(processName).Concat(Process.GetProcesses().Where(p => savedWindow(p) != IntPtr.Zero)))
             {
-                if (process.ProcessName == processName && process.Id != Process.GetCurrentProcess().Id && process.MainWindowHandle != IntPtr.Zero)
+                if (process.Id != Process.GetCurrentProcess().Id && (process.MainWindowHandle != IntPtr.Zero || savedWindow(process) != IntPtr.Zero))
                 {
                     BringProcessToFront(process);
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// Under Mono another instance is named after the runtime ("mono-sgen") and has no
+        /// MainWindowHandle, so the running instance leaves "pid;window handle" in the working
+        /// directory.
+        /// </summary>
+        public static void saveMainWindow(IntPtr handle)
+        {
+            File.WriteAllText(Static.workingDirectoryPath + "window", Process.GetCurrentProcess().Id + ";" + handle.ToInt64());
+        }
+
+        /// <summary>
+        /// The saved window of process, or zero when process is not the instance that saved it
+        /// (another pid, or a pid reused by a process started after the file was written).
+        /// </summary>
+        private static IntPtr savedWindow(Process process)
+        {
+            string windowFile = Static.workingDirectoryPath + "window";
+
+            if (File.Exists(windowFile))
+            {
+                string[] w = File.ReadAllText(windowFile).Split(';');
+                if (w[0] == process.Id.ToString() && process.StartTime <= File.GetLastWriteTime(windowFile))
+                {
+                    return new IntPtr(long.Parse(w[1]));
+                }
+            }
+
+            return IntPtr.Zero;
         }
 
         /// <summary>

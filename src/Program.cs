@@ -24,7 +24,9 @@ namespace ReportUtility
                 return;
             }
             Static.InitializeWorkingDirectory();
-            Application.Run(new Form1());
+            Form1 form = new Form1();
+            AppUtils.saveMainWindow(form.Handle);
+            Application.Run(form);
         }
     }
 }
