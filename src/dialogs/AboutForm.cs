@@ -31,7 +31,9 @@ namespace ReportUtility.dialogs
 
 		private void linkLabelAbout_LinkClicked(object sender, System.Windows.Forms.LinkLabelLinkClickedEventArgs e)
 		{
-			System.Diagnostics.Process.Start("http://" + linkLabelAbout.Text);
+			// Without a browser to open it (Linux with no xdg-open) the unhandled error would end the program.
+			try { System.Diagnostics.Process.Start("http://" + linkLabelAbout.Text); }
+			catch (System.ComponentModel.Win32Exception) { }
 		}
 
 		protected override void Dispose(bool disposing)
