@@ -531,6 +531,8 @@ namespace ReportUtility
                 if (client.DoSocketGet(nr_ip, Static.modbusTimeout))
                 {
                     client.leggiStringa((ushort)141, ref realMac, 18);
+                    // Closed as the scan closes its own, or every backup leaves a connection open on the device.
+                    client.CloseSocket();
                 }
                 else
                 {
