@@ -180,8 +180,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             return column.Format(GetRowCellValue(rowHandle, column.FieldName));
         }
 
-        // The stand-in has no per-column filter UI: its rows are never filtered by column, so there is nothing to clear.
-        public void ClearColumnsFilter() { }
+        /// <summary>The stand-in's rows are those of the bound list, so the filter the user set on them is the
+        /// bound BindingSource's (the trace box's FILTER line): it is removed.</summary>
+        public void ClearColumnsFilter()
+        {
+            BindingSource source = GridControl == null ? null : GridControl.DataSource as BindingSource;
+            if (source != null) source.RemoveFilter();
+        }
 
         /// <summary>Sizes each column to its header and the text of the first 100 rows (auto-width columns
         /// in proportion; wrapped columns at most 300 px).</summary>
