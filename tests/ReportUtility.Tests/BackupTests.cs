@@ -1,9 +1,6 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Threading;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -18,31 +15,19 @@ namespace ReportUtility.Tests
         private const string MAC = "00-0C-C6-12-34-56";
         private readonly string root = Path.Combine(Path.GetTempPath(), "backup-test-" + Guid.NewGuid().ToString("N"));
         private readonly string archive;
-        private readonly Process recorder;
+        private readonly Recorder recorder;
 
         public BackupTests()
         {
             TestApp.Start();
             archive = Path.Combine(root, "Archive");
             string device = Path.Combine(root, "device");
-            CopyTree(ReportTests.Sample("data"), Path.Combine(device, "data"));
+            recorder = new Recorder(device, "--mac " + MAC + " --password secret");
             string split = Path.Combine(device, "data", "archive", "PROG02");
             Directory.CreateDirectory(split);
             foreach (string part in new[] { "[1]", "[2]" })
                 File.Copy(ReportTests.Sample("data/archive/PROG01/000000001_2024_01_15__10_00_00_LOT42.csv"), Path.Combine(split, "000000003_2024_01_17__08_00_00_LOT44" + part + ".csv"));
 
-            string script = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/recorder/recorder.py"));
-            recorder = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + script + "\" --root \"" + device + "\" --mac " + MAC + " --password secret") { UseShellExecute = false });
-            DateTime limit = DateTime.Now.AddSeconds(15);
-            while (!(Listening(21) && Listening(502)))
-            {
-                if (DateTime.Now > limit)
-                {
-                    recorder.Kill();
-                    throw new Exception("stand-in recorder did not start");
-                }
-                Thread.Sleep(200);
-            }
             Static.opt_bck_DatalogPath = archive;
             Static.timingBackupActive = true; // as the Backup button sets it: without it only one file is copied
         }
@@ -50,8 +35,7 @@ namespace ReportUtility.Tests
         public void Dispose()
         {
             Static.timingBackupActive = false;
-            recorder.Kill();
-            recorder.WaitForExit();
+            recorder.Dispose();
             Directory.Delete(root, true);
         }
 
@@ -110,25 +94,6 @@ namespace ReportUtility.Tests
         private string Device(string relative)
         {
             return Path.Combine(root, "device", "data", relative);
-        }
-
-        private static bool Listening(int port)
-        {
-            try
-            {
-                using (TcpClient c = new TcpClient("127.0.0.1", port)) return true;
-            }
-            catch (SocketException)
-            {
-                return false;
-            }
-        }
-
-        private static void CopyTree(string from, string to)
-        {
-            Directory.CreateDirectory(to);
-            foreach (string f in Directory.GetFiles(from)) File.Copy(f, Path.Combine(to, Path.GetFileName(f)));
-            foreach (string d in Directory.GetDirectories(from)) CopyTree(d, Path.Combine(to, Path.GetFileName(d)));
         }
     }
 }

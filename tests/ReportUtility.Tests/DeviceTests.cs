@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Threading.Tasks;
 using Xunit;
@@ -16,43 +15,11 @@ namespace ReportUtility.Tests
         private const string DIR = "/data/archive/PROG01/";
         private const string NAME = "000000002_2024_01_16__09_00_00_LOT43.csv";
 
-        /// <summary>Serves a copy of the sample tree until disposed.</summary>
-        private class Recorder : IDisposable
-        {
-            private readonly Process process;
-            private readonly string root = Path.Combine(Path.GetTempPath(), "recorder-" + Guid.NewGuid().ToString("N"));
-
-            public Recorder()
-            {
-                string sample = ReportTests.Sample("");
-                foreach (string f in Directory.GetFiles(sample, "*", SearchOption.AllDirectories))
-                {
-                    string dest = Path.Combine(root, f.Substring(sample.Length + 1));
-                    Directory.CreateDirectory(Path.GetDirectoryName(dest));
-                    File.Copy(f, dest);
-                }
-                ProcessStartInfo psi = new ProcessStartInfo("/usr/bin/python3",
-                    "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "recorder.py") + "\" --root \"" + root + "\" --password secret");
-                psi.UseShellExecute = false;
-                psi.RedirectStandardOutput = true;
-                process = Process.Start(psi);
-                // The first line comes once the FTP port listens; none if the recorder failed.
-                Assert.StartsWith("serving", process.StandardOutput.ReadLine() ?? "recorder did not start");
-            }
-
-            public void Dispose()
-            {
-                if (!process.HasExited) process.Kill();
-                process.WaitForExit();
-                Directory.Delete(root, true);
-            }
-        }
-
         [Fact]
         public async Task OpenReportFromDeviceFillsGridsAndChart()
         {
             TestApp.Start();
-            using (new Recorder())
+            using (new Recorder(Path.Combine(Path.GetTempPath(), "recorder-" + Guid.NewGuid().ToString("N")), "--password secret"))
             {
                 Target t = new Target();
                 t.nodoRete.nr_ip = "127.0.0.1";
@@ -87,7 +54,7 @@ namespace ReportUtility.Tests
         public async Task WrongPasswordLeavesNoFileAndReadErrorNine()
         {
             TestApp.Start();
-            using (new Recorder())
+            using (new Recorder(Path.Combine(Path.GetTempPath(), "recorder-" + Guid.NewGuid().ToString("N")), "--password secret"))
             {
                 Ftp ftp = new Ftp("ftp://127.0.0.1", "root", "wrong");
                 Assert.Empty(ftp.directoryListSimple(DIR));

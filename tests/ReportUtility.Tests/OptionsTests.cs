@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -132,17 +131,10 @@ namespace ReportUtility.Tests
         public void ScanFindsTheRecorderAsA2850WithItsNick()
         {
             TestApp.Start();
-            string recorder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../stubs/recorder/recorder.py"));
-            Process p = Process.Start(new ProcessStartInfo("/usr/bin/python3", "\"" + recorder + "\" --mac " + Mac + " --nick X --ftp-port 2121") { UseShellExecute = false });
             FieldInfo running = typeof(Rete).GetField("scanInExecution", BindingFlags.NonPublic | BindingFlags.Instance);
+            Recorder recorder = new Recorder(Path.Combine(Path.GetTempPath(), "scan-" + Guid.NewGuid().ToString("N")), "--mac " + Mac + " --nick X --ftp-port 2121", 2121);
             try
             {
-                // Modbus answers once the port accepts.
-                for (int i = 0; ; i++)
-                {
-                    try { new System.Net.Sockets.TcpClient("127.0.0.1", 502).Close(); break; }
-                    catch (System.Net.Sockets.SocketException) { Assert.True(i < 100, "recorder did not start"); Thread.Sleep(100); }
-                }
                 // A device at 127.0.0.1 is never in the ARP table: the scan reaches it as a
                 // configured target.
                 ConfigureDevice("root");
@@ -159,8 +151,7 @@ namespace ReportUtility.Tests
             }
             finally
             {
-                p.Kill();
-                p.WaitForExit();
+                recorder.Dispose();
                 NextStart();
             }
         }
