@@ -37,7 +37,7 @@ namespace ReportUtility
             // GetProcessesByName skips processes that end meanwhile (under Mono reading their name
             // would throw); under Mono the other instance is found by its saved window only.
             int count = Process.GetProcessesByName(procName).Length;
-            if (count > 1 || Process.GetProcesses().Any(p => savedWindow(p) != IntPtr.Zero))
+            if (count > 1 || savedProcess() != null)
             {
                 return true;
             }
@@ -68,9 +68,9 @@ namespace ReportUtility
         {
             // Skips this process and any process without a main window, whose handle would be
             // zero.
-            foreach (var process in Process.GetProcessesByName(processName).Concat(Process.GetProcesses().Where(p => savedWindow(p) != IntPtr.Zero)))
+            foreach (var process in Process.GetProcessesByName(processName).Concat(new[] { savedProcess() }))
             {
-                if (process.Id != Process.GetCurrentProcess().Id && (process.MainWindowHandle != IntPtr.Zero || savedWindow(process) != IntPtr.Zero))
+                if (process != null && process.Id != Process.GetCurrentProcess().Id && (process.MainWindowHandle != IntPtr.Zero || savedWindow(process) != IntPtr.Zero))
                 {
                     BringProcessToFront(process);
                     return;
@@ -86,6 +86,31 @@ namespace ReportUtility
         public static void saveMainWindow(IntPtr handle)
         {
             File.WriteAllText(Static.workingDirectoryPath + "window", Process.GetCurrentProcess().Id + ";" + handle.ToInt64());
+        }
+
+        /// <summary>
+        /// The instance that saved its window, or null when it is no longer running.
+        /// </summary>
+        private static Process savedProcess()
+        {
+            string windowFile = Static.workingDirectoryPath + "window";
+
+            if (File.Exists(windowFile))
+            {
+                try
+                {
+                    Process process = Process.GetProcessById(int.Parse(File.ReadAllText(windowFile).Split(';')[0]));
+                    if (savedWindow(process) != IntPtr.Zero)
+                    {
+                        return process;
+                    }
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+
+            return null;
         }
 
         /// <summary>
