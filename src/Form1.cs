@@ -673,6 +673,7 @@ namespace ReportUtility
                 Static.infoMultipleFile.nameHead = name;
                 Static.infoMultipleFile.pathTarget = path.Trim('/');
                 Static.infoMultipleFile.dimTotFiles = long.Parse(size);
+                Static.slistMultiple[name].Sort((a, b) => NumeroParte(a).CompareTo(NumeroParte(b)));
                 primo = System.IO.Path.Combine(Static.temporaryFolderName, Static.slistMultiple[name][0]);
                 await new Ftp("ftp://" + Static.targetOnLineSelected.nodoRete.nr_ip, Static.targetOnLineSelected.user, Static.targetOnLineSelected.pasw).download("/" + Static.infoMultipleFile.pathTarget + "/" + Static.slistMultiple[name][0], primo);
             }

@@ -3865,6 +3865,8 @@ namespace ReportUtility
                 addGrid = true;
                 for (int j = 0; j < cols; j++)
                 {
+                    if (!Static.gridViewAuditsT.Columns[j].Visible)
+                        continue;
                     appo = Static.gridViewAuditsT.GetRowCellValue(i, Static.gridViewAuditsT.Columns[j]).ToString();
                     if (j == 0)
                     {

@@ -70,6 +70,20 @@ namespace ReportUtility.Tests
         }
 
         [Fact]
+        public void AuditCsvRowsLeaveOutTheTimeColumnAsTheHeaderDoes()
+        {
+            TestApp.Start();
+            Static.log.apriAuditTrail(Path.Combine(Archive, "Test2850", ".AuditTrail", "AT_0001_20240115_080000_20240116_120000.adt"));
+
+            Static.log.generateAuditCsv();
+
+            Assert.Equal("Index;Date;User;Type;Description;old;New;UM;Note;", Static.listCsvToSave[4]);
+            Assert.Equal(10, Static.listCsvToSave.Count);
+            Assert.StartsWith("0003;" + new DateTime(2024, 1, 15, 9, 30, 15) + ";oper[OPERATOR];", Static.listCsvToSave[7]);
+            Assert.All(Static.listCsvToSave.GetRange(5, 5), l => Assert.Equal(9, l.Split(';').Length - 1));
+        }
+
+        [Fact]
         public void HeaderClicksSortOnTwoColumnsAndTheGridFollowsSortAndFilter()
         {
             Form1 form = LoadRange(new DateTime(2024, 1, 15, 8, 0, 0), new DateTime(2024, 1, 17, 18, 0, 0));

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using Xunit;
 
 namespace ReportUtility.Tests
@@ -48,6 +51,49 @@ namespace ReportUtility.Tests
                 if (s.Name.StartsWith("T1")) t1 = s;
             Assert.Equal(6, t1.Points.Count);
             Assert.Contains("LOT43", Static.NameReportManaged);
+        }
+
+        [Fact]
+        public void SplitFileOfElevenPartsFromDeviceLoadsThePartsInNumberOrder()
+        {
+            Form1 form = TestApp.Start();
+            const string TEN = "000000041_2024_03_09__07_00_00_TEN";
+            string root = Path.Combine(Path.GetTempPath(), "recorder-" + Guid.NewGuid().ToString("N"));
+            using (new Recorder(root, "--password secret"))
+            {
+                Directory.CreateDirectory(Path.Combine(root, "data/archive/TEN"));
+                for (int p = 1; p <= 11; p++)
+                {
+                    string rows = "";
+                    for (int r = 0; r < 4; r++)
+                    {
+                        int n = (p - 1) * 4 + r;
+                        rows += string.Format("{0:000000};09/03/2024;07.{1:00}.00;{2:0000},0\r\n", n + 1, n, p);
+                    }
+                    File.WriteAllText(Path.Combine(root, "data/archive/TEN", TEN + "[" + p + "].csv"), "Version 3.1\r\nMAC;00:0c:c6:12:34:56\r\nName;PROG01;;Idt;ID-0041\r\nComma;,\r\n"
+                        + "Sample;Date;Time;T1\r\nSample group;;;1\r\nSample unit measure;;;C\r\n" + rows + "End of sample\r\n;Date;Time;Event\r\nEnd of archive\r\n");
+                }
+                Target t = new Target();
+                t.nodoRete.nr_ip = "127.0.0.1";
+                t.user = "root";
+                t.pasw = "secret";
+                Static.targetOnLineSelected = t;
+                // What OnLineFolder lists for the chosen folder before Open › Device takes its row.
+                OnLineFolder folder = new OnLineFolder();
+                typeof(OnLineFolder).GetField("target", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(folder, t);
+                typeof(OnLineFolder).GetField("PathTarget", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(folder, "/data/archive/TEN/");
+                typeof(OnLineFolder).GetMethod("LoadFolder", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(folder, null);
+                Static.multipleFileSelection = Static.MPS_SEL_MAX_POINTS;
+                Func<bool> dialog = SequenceTests.WhenShown(f => f is MultipleSequenceSelection, f => ((Button)f.Controls.Find("buttonOk", true)[0]).PerformClick());
+
+                SequenceTests.Wait(form.OpenMultiple(Static.MULTIPLE_ON_TG, "/data/archive/TEN/", TEN + ".csv", "0"));
+
+                Assert.True(dialog());
+                Assert.Equal(Enumerable.Range(1, 11).Select(p => TEN + "[" + p + "].csv"), Static.slistMultiple[TEN + ".csv"]);
+            }
+            Assert.Equal(44, Static.gridViewLoggingsT.RowCount);
+            Assert.Equal("1,0", Static.gridViewLoggingsT.GetRowCellValue(0, Static.gridViewLoggingsT.Columns[3].FieldName).ToString());
+            Assert.Equal("11,0", Static.gridViewLoggingsT.GetRowCellValue(43, Static.gridViewLoggingsT.Columns[3].FieldName).ToString());
         }
 
         [Fact]

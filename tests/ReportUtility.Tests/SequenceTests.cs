@@ -19,14 +19,14 @@ namespace ReportUtility.Tests
 
         static string Data(string area) { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data", area); }
 
-        static void Wait(Task t)
+        internal static void Wait(Task t)
         {
             while (!t.IsCompleted) Application.DoEvents();
             t.GetAwaiter().GetResult();
         }
 
         // Closes the next modal window that `match` accepts with `close`, as a user would; returns whether it came.
-        static Func<bool> WhenShown(Func<Form, bool> match, Action<Form> close)
+        internal static Func<bool> WhenShown(Func<Form, bool> match, Action<Form> close)
         {
             bool seen = false;
             Timer timer = new Timer { Interval = 50 };
