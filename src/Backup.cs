@@ -50,22 +50,27 @@ namespace ReportUtility
             if (backupCreateFileDirectory())
             {
 
-                // The MAC check has to pass before any FTP traffic, so that files are never taken
-                // from a different device that now holds the stored IP.
-                if (ControlloCoerenzaIP())
+                try
                 {
-                    await Static.bck.Execute();
+                    // The MAC check has to pass before any FTP traffic, so that files are never taken
+                    // from a different device that now holds the stored IP.
+                    if (ControlloCoerenzaIP())
+                    {
+                        await Static.bck.Execute();
+                    }
+                    else
+                    {
+                        // This note goes into the daily log, which is still closed below.
+                        LogBackupFile.WriteLine("Target skipped - MAC not found on line");
+                        Static.rete.Refresh();
+                    }
                 }
-                else
+                finally
                 {
-                    // This note goes into the daily log, which is still closed below.
-                    LogBackupFile.WriteLine("Target skipped - MAC not found on line");
-                    Static.rete.Refresh();
+                    // Reached on both branches, and when the backup throws, so the log is flushed
+                    // and closed whether the backup ran or not.
+                    LogBackupClosing();
                 }
-
-                // Reached on both branches, so the log is flushed and closed whether the backup
-                // ran or not.
-                LogBackupClosing();
             }
             else
             {

@@ -46,6 +46,7 @@ namespace ReportUtility
                     UInt32 ret4 = (RecvBytes[11 + i * 4]) * 16777216u;
                     ricevuti[i] = ret1 + ret2 + ret3 + ret4;
                 }
+                ret = true;
             }
             return ret;
         }
@@ -71,6 +72,7 @@ namespace ReportUtility
                     UInt32 ret4 = (RecvBytes[11 + i * 4]) * 16777216u;
                     ricevuti[i] = ret1 + ret2 + ret3 + ret4;
                 }
+                ret = true;
             }
             return ret;
         }
@@ -121,6 +123,7 @@ namespace ReportUtility
                         ricevuti[i] = false;
                     }
                 }
+                ret = true;
             }
             return ret;
         }
@@ -157,6 +160,7 @@ namespace ReportUtility
                 tempString[i * 2] = 0;
                 ricevuta = System.Text.Encoding.ASCII.GetString(tempString).Trim();
                 ricevuta = ricevuta.Substring(0, ricevuta.IndexOf('\0'));
+                ret = true;
 
             }
             return ret;
@@ -205,12 +209,15 @@ namespace ReportUtility
                         int bytes = socket.Receive(RecvBytes, RecvBytes.Length, SocketFlags.None);
 
                         retCommand = ASCII.GetString(RecvBytes, 0, bytes);
+                        // The device echoes the request (12 bytes); an exception reply carries the
+                        // function code with its high bit set.
+                        ret = bytes >= 12 && RecvBytes[7] == message[7];
                     }
                     else
                     {
-                        // A dropped connection clears the socket, so the next DoSocketGet opens a
-                        // new one.
-                        socket = null;
+                        // A dropped connection closes and clears the socket, so the next
+                        // DoSocketGet opens a new one.
+                        CloseSocket();
                     }
                 }
             }
@@ -253,10 +260,13 @@ namespace ReportUtility
                         int bytes = socket.Receive(RecvBytes, RecvBytes.Length, SocketFlags.None);
 
                         retCommand = ASCII.GetString(RecvBytes, 0, bytes);
+                        // The device echoes the request (12 bytes); an exception reply carries the
+                        // function code with its high bit set.
+                        ret = bytes >= 12 && RecvBytes[7] == message[7];
                     }
                     else
                     {
-                        socket = null;
+                        CloseSocket();
                     }
                 }
             }
@@ -307,10 +317,13 @@ namespace ReportUtility
                         int bytes = socket.Receive(RecvBytes, RecvBytes.Length, SocketFlags.None);
 
                         retCommand = ASCII.GetString(RecvBytes, 0, bytes);
+                        // The device echoes the request (12 bytes); an exception reply carries the
+                        // function code with its high bit set.
+                        ret = bytes >= 12 && RecvBytes[7] == message[7];
                     }
                     else
                     {
-                        socket = null;
+                        CloseSocket();
                     }
                 }
             }
@@ -368,13 +381,13 @@ namespace ReportUtility
                         int bytes = socket.Receive(RecvBytes, RecvBytes.Length, SocketFlags.None);
 
                         retCommand = ASCII.GetString(RecvBytes, 0, bytes);
-                        // True only when something was sent and a reply was received. A missing
-                        // socket gives false.
-                        ret = true;
+                        // True only when the reply carries the function asked for (not an
+                        // exception) and every register requested. A missing socket gives false.
+                        ret = RecvBytes[7] == message[7] && bytes >= 9 + 2 * (message[10] * 256 + message[11]);
                     }
                     else
                     {
-                        socket = null;
+                        CloseSocket();
                     }
                 }
             }
@@ -392,16 +405,18 @@ namespace ReportUtility
         /// <returns>No Return</returns>
         public void CloseSocket()
         {
-            // Acts only while the socket is connected.
+            // A connected socket is shut down first; any socket is closed and cleared, so the next
+            // DoSocketGet opens a new one.
             if (socket != null)
             {
                 if (socket.Connected)
                 {
                     socket.Shutdown(SocketShutdown.Both);
                     socket.Disconnect(false);
-                    socket.Close();
-                    socket.Dispose();
                 }
+                socket.Close();
+                socket.Dispose();
+                socket = null;
             }
         }
 
@@ -429,7 +444,7 @@ namespace ReportUtility
                     // synchronous connect
                     socket.Connect(server, 502);
                     // Port 502 is the standard Modbus TCP port. A failed connect throws, and the
-                    // empty catch turns that into false.
+                    // catch closes the socket and turns that into false.
                     if (!socket.Connected)
                     {
                         socket = null;
@@ -440,9 +455,15 @@ namespace ReportUtility
                         ret = true;
                     }
                 }
+                else
+                {
+                    // Already open: the working connection is reused.
+                    ret = socket.Connected;
+                }
             }
             catch
             {
+                CloseSocket();
             }
             return ret;
         }

@@ -51,6 +51,7 @@ namespace ReportUtility
             catch
             {
             }
+            pingSender.Dispose();
 
             // False when every attempt failed or an exception was thrown, since exceptions are
             // swallowed.

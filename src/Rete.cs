@@ -100,8 +100,8 @@ namespace ReportUtility
         }
         public void Refresh()
         {
-            // The flag stops a second scan from starting; it is cleared only in continueWithScan,
-            // so if a step before that throws, no further refresh will start.
+            // The flag stops a second scan from starting; it is cleared in continueWithScan, or
+            // when a step of the scan throws, whose error goes to the log.
             if (!scanInExecution)
             {
                 scanInExecution = true;
@@ -117,6 +117,7 @@ namespace ReportUtility
                 // wait.
                 System.Threading.Tasks.Task loadDati = new System.Threading.Tasks.Task(inviaPinghi);
                 loadDati.Start();
+                loadDati.ContinueWith(t => { scanInExecution = false; Static.WriteString("Scan fail - " + t.Exception.InnerException.Message); }, System.Threading.Tasks.TaskContinuationOptions.OnlyOnFaulted);
             }
         }
         public void inviaPinghi()
@@ -188,6 +189,7 @@ namespace ReportUtility
             {
                 PingReply reply = e.Reply;
             }
+            ((Ping)sender).Dispose();
             // Signal must run on every completion, successful or not, or Wait in inviaPinghi never
             // returns.
             countdown.Signal();
@@ -300,7 +302,11 @@ namespace ReportUtility
                 tmpTarget.nodoRete.verificaArp(ip, mac);
             }
 
-            Static.lbl_Header.BackColor = SystemColors.Control;
+            // Filtra runs on the scan task: the label is changed on its own thread.
+            if (Static.lbl_Header.InvokeRequired)
+                Static.lbl_Header.BeginInvoke((MethodInvoker)delegate { Static.lbl_Header.BackColor = SystemColors.Control; });
+            else
+                Static.lbl_Header.BackColor = SystemColors.Control;
             Console.WriteLine("===========Filtra()===========");
         }
         public void pubblicaTabellaNodiAlrania()

@@ -139,6 +139,9 @@ namespace ReportUtility.Tests
                 // configured target.
                 ConfigureDevice("root");
                 while ((bool)running.GetValue(Static.rete)) Thread.Sleep(50);
+                // The header coloured for the scan is set back from the UI thread, not the scan's.
+                Control.CheckForIllegalCrossThreadCalls = true;
+                Static.opt_gen_ConfirmScanNet = true;
                 Static.StartingExecuted = false;
                 Static.rete.Refresh();
                 for (int i = 0; !Static.StartingExecuted; i++) { Assert.True(i < 300, "scan did not end"); Thread.Sleep(100); }
@@ -151,8 +154,72 @@ namespace ReportUtility.Tests
             }
             finally
             {
+                Control.CheckForIllegalCrossThreadCalls = false;
                 recorder.Dispose();
                 NextStart();
+            }
+        }
+
+        [Fact]
+        public void ScanThatFailsLetsTheNextRefreshRun()
+        {
+            TestApp.Start();
+            FieldInfo running = typeof(Rete).GetField("scanInExecution", BindingFlags.NonPublic | BindingFlags.Instance);
+            for (int i = 0; (bool)running.GetValue(Static.rete); i++) { Assert.True(i < 300, "a scan is still running"); Thread.Sleep(100); }
+            string path = Environment.GetEnvironmentVariable("PATH");
+            // Without the cmd.exe stand-in on PATH, emptying the ARP cache throws on the scan task.
+            Environment.SetEnvironmentVariable("PATH", string.Join(":", path.Split(':').Where(d => !File.Exists(Path.Combine(d, "cmd.exe")))));
+            try
+            {
+                Static.StartingExecuted = false;
+                Static.rete.Refresh();
+                for (int i = 0; (bool)running.GetValue(Static.rete); i++) { Assert.True(i < 100, "the failed scan blocks every refresh"); Thread.Sleep(100); }
+                Assert.False(Static.StartingExecuted);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
+            }
+            Static.rete.Refresh();
+            for (int i = 0; !Static.StartingExecuted; i++) { Assert.True(i < 300, "scan did not end"); Thread.Sleep(100); }
+        }
+
+        [Fact]
+        public void ModbusCallsReportWhatTheDeviceAnswered()
+        {
+            Modbus client = new Modbus();
+            // Nothing listens yet: the failed connect leaves the client free to connect later.
+            Assert.False(client.DoSocketGet("127.0.0.1", 1000));
+            Recorder recorder = new Recorder(Path.Combine(Path.GetTempPath(), "modbus-" + Guid.NewGuid().ToString("N")), "--ftp-port 2121", 2121);
+            try
+            {
+                Assert.True(client.DoSocketGet("127.0.0.1", 1000));
+                string nick = "";
+                Assert.True(client.leggiStringa(123, ref nick, 14));
+                Assert.Equal("2850T_3850T", nick);
+                UInt32[] d = new UInt32[1];
+                Assert.True(client.leggiReals(119, ref d, 1));
+                Assert.Equal(2850u + 5000u * 65536u, d[0]);
+                Assert.True(client.scriviVar(150, 0x12345678));
+                Assert.True(client.leggiDoppiRegisters(150, ref d, 1));
+                Assert.Equal(0x12345678u, d[0]);
+                bool[] flag = new bool[1];
+                Assert.True(client.scriviShort(152, 1));
+                Assert.True(client.leggiBool(152, ref flag, 1));
+                Assert.True(flag[0]);
+                Assert.True(client.scriviBool(5, true));
+                // Past the device's registers the reply is an exception, not data.
+                Assert.False(client.leggiRegisters(300, ref d, 1));
+                Assert.False(client.scriviShort(300, 1));
+                client.CloseSocket();
+                Assert.True(client.DoSocketGet("127.0.0.1", 1000));
+                Assert.True(client.leggiRegisters(119, ref d, 1));
+                Assert.Equal(2850u, d[0]);
+                client.CloseSocket();
+            }
+            finally
+            {
+                recorder.Dispose();
             }
         }
     }

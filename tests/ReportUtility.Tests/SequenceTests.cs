@@ -75,6 +75,35 @@ namespace ReportUtility.Tests
         }
 
         [Fact]
+        public void ZeroSequenceFromTheDeviceCardIsDownloadedFromTheCard()
+        {
+            Form1 form = TestApp.Start();
+            // Card mounted (dev/disk) and chosen: the zero files are only in sdcard1/archive/ZERO.
+            string root = Path.Combine(Path.GetTempPath(), "zero-" + Guid.NewGuid().ToString("N"));
+            string card = Path.Combine(root, "sdcard1", "archive", "ZERO");
+            Directory.CreateDirectory(card);
+            Directory.CreateDirectory(Path.Combine(root, "dev", "disk"));
+            foreach (string f in Directory.GetFiles(Path.Combine(Data("zero"), "Test2850", "ZERO", "2024_01_15")))
+                File.Copy(f, Path.Combine(card, Path.GetFileName(f)));
+            using (new Recorder(root, "--password secret"))
+            {
+                Target t = new Target();
+                t.nodoRete.nr_ip = "127.0.0.1";
+                t.user = "root";
+                t.pasw = "secret";
+                Static.targetOnLineSelected = t;
+                Static.zero.OttieniElencoZero(Static.ZERO_ON_TG, true);
+                Static.dtStart = new DateTime(2024, 1, 15, 11, 0, 0);
+                Static.dtEnd = new DateTime(2024, 1, 15, 13, 0, 0);
+                Wait(Static.zero.OttieniElencoDaCaricare(Static.ZERO_ON_TG));
+                Assert.Equal(2, Static.listFilesToLoad.Count(File.Exists));
+                Wait(form.CaricaZero(Static.ZERO_ON_TG));
+            }
+            Assert.Equal(6, Static.gridViewLoggingsT.RowCount);
+            Assert.Equal("22,0", T1(3));
+        }
+
+        [Fact]
         public void ZeroWindowWithoutFilesShowsTheMessageAndKeepsTheLoadedLog()
         {
             LoadZero(new DateTime(2024, 1, 15, 11, 0, 0), new DateTime(2024, 1, 15, 13, 0, 0));
