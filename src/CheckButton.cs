@@ -39,6 +39,7 @@ namespace ReportUtility
                     if (value == _onValue || value == _offValue)
                     {
                         _intValue = value;
+                        OnPropertyChanged("IntValue");
 
                         // Raises OnCheckedChanged only if Checked actually changes, so the calls
                         // below still apply colours and text when it doesn't.
@@ -239,6 +240,9 @@ namespace ReportUtility
         protected override void OnCheckedChanged(EventArgs e)
         {
             base.OnCheckedChanged(e);
+            // A click changes Checked alone, so IntValue follows it here.
+            _intValue = this.Checked ? _onValue : _offValue;
+            OnPropertyChanged("IntValue");
             SetColors();
             SetTexts();
         }

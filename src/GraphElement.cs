@@ -168,7 +168,7 @@ namespace ReportUtility
             }
             else
             {
-                if (labelName.Text.StartsWith("] ")) labelName.Text = labelName.Text.Replace("] ", "");
+                if (labelName.Text.StartsWith("] ")) labelName.Text = labelName.Text.Substring(2);
             }
 
             if (_mm.max > _mmg.max)
@@ -177,7 +177,7 @@ namespace ReportUtility
             }
             else
             {
-                if (labelName.Text.EndsWith(" [")) labelName.Text = labelName.Text.Replace(" [", "");
+                if (labelName.Text.EndsWith(" [")) labelName.Text = labelName.Text.Substring(0, labelName.Text.Length - 2);
             }
         }
 

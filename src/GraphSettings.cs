@@ -40,6 +40,7 @@ namespace ReportUtility
             // clearing them, Add on listaIndiceGruppo would hit keys from the previous showing.
             Static.listaIndiceGruppo.Clear();
             Static.listaSeriePerGruppi.Clear();
+            while (flowLayoutPanel1.Controls.Count > 0) flowLayoutPanel1.Controls[0].Dispose();
             flowLayoutPanel1.Controls.Clear();
 
             // The combo must list exactly three items in the order Point, Line, StepLine, because

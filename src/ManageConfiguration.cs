@@ -19,6 +19,7 @@ namespace ReportUtility
 
         public void SaveXmlCfg()
         {
+            bool scritto = false;
             string configPath = Static.workingDirectoryPath;
             string backFile = configPath + "\\reportutility.bck";
             string tempFile = configPath + "\\reportutilityS.xml";
@@ -185,15 +186,20 @@ namespace ReportUtility
 
                 writer.WriteEndElement();
                 writer.Flush();
+                scritto = true;
             }
             finally
             {
                 if (writer != null)
                 {
                     writer.Close();
-                    if (File.Exists(backFile)) File.Delete(backFile);
-                    if (File.Exists(cfgFile)) File.Move(cfgFile, backFile);
-                    File.Move(tempFile, cfgFile);
+                    // Only a file written to the end replaces the configuration.
+                    if (scritto)
+                    {
+                        if (File.Exists(backFile)) File.Delete(backFile);
+                        if (File.Exists(cfgFile)) File.Move(cfgFile, backFile);
+                        File.Move(tempFile, cfgFile);
+                    }
                 }
             }
 

@@ -71,6 +71,8 @@ namespace ReportUtility
         {
             ManageDisk();
             PathTarget = DefaultPath;
+            DirFolder = System.IO.Path.GetFileName(DefaultPath.TrimEnd('/'));
+            ButtonPrevEnabling();
             LoadFolder();
             UpdateGrid();
         }
@@ -584,7 +586,8 @@ namespace ReportUtility
         }
 
         /// <summary>
-        /// For example "/data/archive/Lot/" gives PathTarget "/data/archive/" and DirFolder "Lot".
+        /// For example "/data/archive/Lot/" gives PathTarget "/data/archive/" and DirFolder "archive",
+        /// the folder now shown.
         /// The path must end with "/", otherwise folderName stays empty and Substring fails.
         /// </summary>
         private void UpperPathFolder(string actualPath)
@@ -602,7 +605,7 @@ namespace ReportUtility
             actualPathASub = actualPathASub.Substring(indiceSplit + 1, actualPathASub.Length - indiceSplit - 1);
 
             PathTarget = folderName;
-            DirFolder = actualPathASub;
+            DirFolder = System.IO.Path.GetFileName(folderName.TrimEnd('/'));
          }
 
         private void cB_SelectionDisk_Click(object sender, EventArgs e)
@@ -879,18 +882,18 @@ namespace ReportUtility
             // of the caption.
             Size tSize = TextRenderer.MeasureText(this.Text, this.Font);
 
-            Rectangle borderRect = e.ClipRectangle;
+            Rectangle borderRect = this.ClientRectangle;
             borderRect.Y = borderRect.Y + (tSize.Height / 2);
             borderRect.Height = borderRect.Height - (tSize.Height / 2);
             ControlPaint.DrawBorder(e.Graphics, borderRect, _borderColor, ButtonBorderStyle.Solid);
-            Rectangle textRect = e.ClipRectangle;
+            Rectangle textRect = this.ClientRectangle;
             textRect.X = textRect.X + 6;
             textRect.Width = tSize.Width + 6;
             textRect.Height = tSize.Height;
             // The caption area is painted with the background colour first, so the border line
             // does not show through the text.
-            e.Graphics.FillRectangle(new SolidBrush(this.BackColor), textRect);
-            e.Graphics.DrawString(this.Text, this.Font, new SolidBrush(this.ForeColor), textRect);
+            using (SolidBrush back = new SolidBrush(this.BackColor)) e.Graphics.FillRectangle(back, textRect);
+            using (SolidBrush fore = new SolidBrush(this.ForeColor)) e.Graphics.DrawString(this.Text, this.Font, fore, textRect);
         }
     }
 

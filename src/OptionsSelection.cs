@@ -754,6 +754,7 @@ namespace ReportUtility
                     if (str_ip != est_ip) {
                         // Grid
                         dGV_TargetInserted.Rows[i].Cells[6].Value = str_ip;
+                        Static.mod_device_Ip[i] = str_ip;
                         // Rows follow the mod_ order; the active slot is found by MAC (they differ
                         // after a delete in this dialog).
                         int iOpt = Array.IndexOf(Static.opt_device_Mac, chiave, 0, Static.opt_gen_DevicesNumber);

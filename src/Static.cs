@@ -247,7 +247,7 @@ namespace ReportUtility
             "0.000000000000",
             "0.0000000000000",
             "0.00000000000000",
-            "0.00000000000000",
+            "0.000000000000000",
         };
         #endregion Validation and Default ComboBox|NumberUD Values
 
@@ -1502,7 +1502,7 @@ namespace ReportUtility
 
         /// <summary>
         /// Shows the splash on its own thread with its own message loop. A form already open is
-        /// closed first, and the same instance is then reused.
+        /// closed first, and a new one takes its place.
         /// </summary>
         public static void StartSplash(string text, Rectangle bounds)
         {
@@ -1516,6 +1516,7 @@ namespace ReportUtility
             {
                 WriteString(">> StartSplash - richiamo a CloseSplash");
                 CloseSplash();
+                splash = new SplashForm();
             }
 
             if (splashThread != null)
@@ -2061,9 +2062,9 @@ namespace ReportUtility
             opt_chart_ColorBackText_Cursor = def_opt_chart_ColorBackText_Cursor;
             opt_chart_Color_Frame = def_opt_chart_Color_Frame;
             opt_chart_Color_Area = def_opt_chart_Color_Area;
-            // The defaults array is assigned by reference, not copied. Element writes through
-            // opt_chart_Color_Series then also reach def_opt_chart_Color_Series.
-            opt_chart_Color_Series = def_opt_chart_Color_Series;
+            // A copy, so that element writes through opt_chart_Color_Series leave the defaults as
+            // they are.
+            opt_chart_Color_Series = (string[])def_opt_chart_Color_Series.Clone();
             opt_chart_Show_Argument_Label = def_opt_chart_Show_Argument_Label;
             opt_chart_Show_Argument_Title = def_opt_chart_Show_Argument_Title;
             opt_chart_Show_AxisY = def_opt_chart_Show_AxisY;
@@ -2085,6 +2086,7 @@ namespace ReportUtility
                 opt_device_Ip[ctrIp] = def_opt_device_Ip;
                 opt_device_Mac[ctrIp] = def_opt_device_Mac;
                 opt_device_Nick[ctrIp] = def_opt_device_Nick;
+                opt_device_Type[ctrIp] = def_opt_device_Type;
                 opt_device_User[ctrIp] = def_opt_device_User;
                 opt_device_Pasw[ctrIp] = def_opt_device_Pasw;
 
@@ -2655,13 +2657,13 @@ namespace ReportUtility
                     if (tok.Length == 2)
                     {
                         // TryParse writes 0 on failure, not -1. So a non-numeric part arrives here
-                        // as 0 rather than being rejected by the -1 test.
+                        // as 0, and like any cell outside the table it gives an empty text.
                         int.TryParse(tok[0], out row);
                         int.TryParse(tok[1], out col);
 
                         if ((row != -1) && (col != -1))
                         {
-                            if ((gridViewRecipesT.RowCount >= row) && (gridViewRecipesT.Columns.Count >= col))
+                            if ((row > 0) && (col > 0) && (gridViewRecipesT.RowCount >= row) && (gridViewRecipesT.Columns.Count >= col))
                             {
                                 visualized = gridViewRecipesT.GetRowCellValue(row - 1, gridViewRecipesT.Columns[col - 1].FieldName).ToString();
 
@@ -2675,6 +2677,11 @@ namespace ReportUtility
                             // resolved in one pass. The scan then restarts from the beginning of
                             // the updated text.
                             newTxt = savedTxt.Replace("#RECIPECELL" + tok[0] + "R" + tok[1] + "C#", visualized);
+                        }
+                        else
+                        {
+                            visualized = "";
+                            newTxt = savedTxt.Replace("#RECIPECELL" + workTxt + "C#", visualized);
                         }
                     }
                     else
@@ -3090,7 +3097,7 @@ namespace ReportUtility
                         {
                             // The first 9 characters become iFileNumb as text, so leading zeros
                             // survive. The parsed number is used only as the acceptance test.
-                            int.TryParse(date = el.Substring(0, 9), out devId);
+                            devId = int.TryParse(date = el.Substring(0, 9), out devId) ? devId : -1;
                             if ((devId != -1) && (DateTime.TryParseExact(el.Substring(10, 20), format, CultureInfo.InvariantCulture, DateTimeStyles.None, out parsedDateTime)))
                             {
                                 iFileName = Path.GetFileNameWithoutExtension(el);

@@ -292,10 +292,10 @@ namespace ReportUtility
 
             mac = txt_cfg_03.Text;
 
-            // A MAC containing '|' is a placeholder. It is bumped until no entry in
+            // A new target's MAC containing '|' is a placeholder. It is bumped until no entry in
             // managed_target_mod uses it, so each placeholder key stays unique. The value chosen
-            // is kept as the last one issued.
-            if (mac.Contains("|"))
+            // is kept as the last one issued. An edited target keeps its MAC, which is its key.
+            if (adding && mac.Contains("|"))
             {
                 ok = Static.anagraficaTarget.managed_target_mod.ContainsKey(mac);
 

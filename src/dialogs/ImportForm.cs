@@ -59,9 +59,9 @@ namespace ReportUtility.dialogs
             }
             else
             {
-                // An empty path fails File.Exists and shows the message. The name test is
-                // case-sensitive.
-                if (File.Exists(txtB_Import.Text) && txtB_Import.Text.EndsWith("reportutility.xml"))
+                // An empty path fails File.Exists and shows the message. The name test ignores
+                // case, as the file dialog's filter does.
+                if (File.Exists(txtB_Import.Text) && txtB_Import.Text.EndsWith("reportutility.xml", StringComparison.OrdinalIgnoreCase))
                 {
                     // The target path is built by plain concatenation, so workingDirectoryPath
                     // must end with a separator. Without the overwrite flag, Copy throws if the

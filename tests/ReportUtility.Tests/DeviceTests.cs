@@ -97,6 +97,37 @@ namespace ReportUtility.Tests
         }
 
         [Fact]
+        public void FolderDialogChangingDiskFromASubfolderStartsAtTheDiskRoot()
+        {
+            TestApp.Start();
+            string root = Path.Combine(Path.GetTempPath(), "recorder-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(root, "dev", "disk"));
+            Directory.CreateDirectory(Path.Combine(root, "sdcard1", "archive", "PROG01"));
+            using (new Recorder(root, "--password secret"))
+            {
+                Target t = new Target();
+                t.nodoRete.nr_ip = "127.0.0.1";
+                t.user = "root";
+                t.pasw = "secret";
+                Static.targetOnLineSelected = t;
+                OnLineFolder folder = new OnLineFolder();
+                folder.Show();
+                Application.DoEvents();
+                DataGridView grid = (DataGridView)folder.Controls.Find("dGV_FolderFiles", true)[0];
+                Control back = folder.Controls.Find("buttonPrev", true)[0];
+                // The card's PROG01 is opened, then the internal disk is chosen.
+                grid.Rows.Cast<DataGridViewRow>().First(r => (string)r.Cells[1].Value == "PROG01").Selected = true;
+                ((Button)folder.Controls.Find("buttonOk", true)[0]).PerformClick();
+                Assert.True(back.Enabled);
+                typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(folder.Controls.Find("cB_SelectionDisk", true)[0], new object[] { EventArgs.Empty });
+
+                Assert.False(back.Enabled);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => (string)r.Cells[1].Value == "PROG01");
+                folder.Close();
+            }
+        }
+
+        [Fact]
         public async Task WrongPasswordLeavesNoFileAndReadErrorNine()
         {
             TestApp.Start();

@@ -71,6 +71,7 @@ namespace ReportUtility.Tests
                 Static.opt_csv_TimeFormat = "HH:mm";
                 Static.opt_chart_Abilitation_ButtonDecLog = !Static.def_opt_chart_Abilitation_ButtonDecLog;
                 Static.opt_chart_Color_Grid = "#123456";
+                Static.opt_chart_Color_Series[0] = "#654321";
                 ConfigureDevice("operator");
                 Static.opt_device_bck_Move_Type2[0] = !Static.def_opt_device_bck_Move_Type2;
                 Static.anagraficaTarget.populate_managed_target_from_options();
@@ -78,6 +79,7 @@ namespace ReportUtility.Tests
                 Dictionary<string, string> saved = Snapshot();
 
                 Static.reloadDefaultValues();
+                Assert.Equal("#0000FF", Static.opt_chart_Color_Series[0]);
                 var reset = Snapshot().Where(kv => kv.Value != saved[kv.Key]).Select(kv => kv.Key).ToList();
                 foreach (string section in new[] { "opt_gen_", "opt_bck_", "opt_ntp_", "opt_print_", "opt_csv_", "opt_chart_", "opt_device_" })
                     Assert.Contains(reset, k => k.StartsWith(section));
