@@ -18,6 +18,19 @@ namespace ReportUtility.Tests
         private const string DIR = "/data/archive/PROG01/";
         private const string NAME = "000000002_2024_01_16__09_00_00_LOT43.csv";
 
+        /// <summary>
+        /// The stand-in recorder at 127.0.0.1 (user root, password secret) as the chosen device.
+        /// </summary>
+        internal static Target SelectRecorder()
+        {
+            Target t = new Target();
+            t.nodoRete.nr_ip = "127.0.0.1";
+            t.user = "root";
+            t.pasw = "secret";
+            Static.targetOnLineSelected = t;
+            return t;
+        }
+
         [Fact]
         public async Task OpenReportFromDeviceFillsGridsAndChart()
         {
@@ -73,11 +86,7 @@ namespace ReportUtility.Tests
                     File.WriteAllText(Path.Combine(root, "data/archive/TEN", TEN + "[" + p + "].csv"), "Version 3.1\r\nMAC;00:0c:c6:12:34:56\r\nName;PROG01;;Idt;ID-0041\r\nComma;,\r\n"
                         + "Sample;Date;Time;T1\r\nSample group;;;1\r\nSample unit measure;;;C\r\n" + rows + "End of sample\r\n;Date;Time;Event\r\nEnd of archive\r\n");
                 }
-                Target t = new Target();
-                t.nodoRete.nr_ip = "127.0.0.1";
-                t.user = "root";
-                t.pasw = "secret";
-                Static.targetOnLineSelected = t;
+                Target t = SelectRecorder();
                 // What OnLineFolder lists for the chosen folder before Open › Device takes its row.
                 OnLineFolder folder = new OnLineFolder();
                 typeof(OnLineFolder).GetField("target", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(folder, t);
@@ -105,11 +114,7 @@ namespace ReportUtility.Tests
             Directory.CreateDirectory(Path.Combine(root, "sdcard1", "archive", "PROG01"));
             using (new Recorder(root, "--password secret"))
             {
-                Target t = new Target();
-                t.nodoRete.nr_ip = "127.0.0.1";
-                t.user = "root";
-                t.pasw = "secret";
-                Static.targetOnLineSelected = t;
+                SelectRecorder();
                 OnLineFolder folder = new OnLineFolder();
                 folder.Show();
                 Application.DoEvents();

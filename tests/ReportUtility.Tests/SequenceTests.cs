@@ -87,11 +87,7 @@ namespace ReportUtility.Tests
                 File.Copy(f, Path.Combine(card, Path.GetFileName(f)));
             using (new Recorder(root, "--password secret"))
             {
-                Target t = new Target();
-                t.nodoRete.nr_ip = "127.0.0.1";
-                t.user = "root";
-                t.pasw = "secret";
-                Static.targetOnLineSelected = t;
+                DeviceTests.SelectRecorder();
                 Static.zero.OttieniElencoZero(Static.ZERO_ON_TG, true);
                 Static.dtStart = new DateTime(2024, 1, 15, 11, 0, 0);
                 Static.dtEnd = new DateTime(2024, 1, 15, 13, 0, 0);
