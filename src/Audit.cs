@@ -305,8 +305,8 @@ namespace ReportUtility
         }
 
         /// <summary>
-        /// Queues each selected file whose start or end falls within [dtStart, dtEnd]. A file that
-        /// fully spans the window without either end inside is left out.
+        /// Queues each selected file whose start or end falls within [dtStart, dtEnd], or that
+        /// spans the whole window.
         /// </summary>
         public async Task OttieniElencoDaCaricare(int where)
         {
@@ -327,7 +327,7 @@ namespace ReportUtility
                 int cond2 = DateTime.Compare(d2, Static.dtEnd);
                 int cond3 = DateTime.Compare(d1, Static.dtStart);
                 int cond4 = DateTime.Compare(d1, Static.dtEnd);
-                if ((cond1 >= 0 && cond2 <= 0) || (cond3 >= 0 && cond4 <= 0))
+                if ((cond1 >= 0 && cond2 <= 0) || (cond3 >= 0 && cond4 <= 0) || (cond3 <= 0 && cond2 >= 0))
                 {
                     // Files are awaited one by one, so FTP downloads run in sequence.
                     await AddFileToLoad(where, r);

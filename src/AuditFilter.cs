@@ -501,6 +501,8 @@ namespace ReportUtility {
           // again.
           myDateType = dGV_DateTime.Rows[selectRow].Cells[0].Value.ToString();
           myDate = dGV_DateTime.Rows[selectRow].Cells[1].Value.ToString();
+          // Between may have narrowed dTP_1's MaxDate; the single-date rows need the full range.
+          dTP_1.MaxDate = Static.dtEnd;
           if (myDateType == "<") {
             dTP_1.Value = DateTime.ParseExact(myDate, "yyyy/MM/dd", CultureInfo.InvariantCulture);
             rB_Before.Checked = true;
@@ -704,6 +706,7 @@ namespace ReportUtility {
         gB_Group.Refresh();
         gB_Descr.Refresh();
         gB_Note.Refresh();
+        gB_All.Refresh();
       }
     }
 
@@ -1001,6 +1004,7 @@ namespace ReportUtility {
       gB_Group.BorderColor = Color.Silver;
       gB_Descr.BorderColor = Color.Silver;
       gB_Note.BorderColor = Color.Silver;
+      gB_All.BorderColor = Color.Silver;
 
       _filter = "";
       _isDateTimeFiltered = false;

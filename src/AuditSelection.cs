@@ -387,13 +387,13 @@ namespace ReportUtility
 			if(Static.listRangesAudit.Count>1)
 			{
 				gB_Range.Visible = true;
-				// Prev and Next stay hidden here even when manual selection is checked; they
-				// appear only once rB_Sel_03_CheckedChanged fires.
+				// Manual selection shows the list with Prev and Next, as rB_Sel_03_CheckedChanged
+				// does (it may have fired above, before this block hid them).
 				if(rB_Sel_03.Checked)
 				{
 					cB_Range.Visible = true;
-					butt_Prev.Visible = false;
-					butt_Next.Visible = false;
+					butt_Prev.Visible = true;
+					butt_Next.Visible = true;
 				}
 				else
 				{

@@ -58,8 +58,8 @@ namespace ReportUtility
         private void _printDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
             string txt = Static.refreshHeaderFooter("Chart - " + Static.opt_print_Header);
-            Font font = new Font("Arial", 10.0f);
-            e.Graphics.DrawString(txt, font, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top);
+            using (Font font = new Font("Arial", 10.0f))
+                e.Graphics.DrawString(txt, font, Brushes.Black, e.MarginBounds.Left, e.MarginBounds.Top);
 
             Bitmap bitmap = new Bitmap(splitContainer_General.Width, splitContainer_General.Height);
             splitContainer_General.DrawToBitmap(bitmap,new Rectangle(0,0,splitContainer_General.Width, splitContainer_General.Height));
@@ -80,6 +80,7 @@ namespace ReportUtility
             {
                 e.Graphics.DrawImage(bitmap,e.MarginBounds.Left, e.MarginBounds.Top + 20, allwidth, intHeightByWidth);
             }
+            bitmap.Dispose();
          }
 
         /// <summary>

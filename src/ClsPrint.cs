@@ -230,6 +230,7 @@ namespace ReportUtility
 					cEnd = cAEnd[gridManaged];
 					offset = Aoffset[gridManaged];
 					LarghezzaColonna.Clear();
+					iHeaderHeight = 0;
 					AllColumnPrinted = false;
 
 					// For each data column, get it's width in the output.
@@ -266,9 +267,10 @@ namespace ReportUtility
 
 					if (_typeChart == 2)
 					{ // Storico
-						// In the history view only the first two columns are key columns;
-						// otherwise three, or four for the third table, matching Aoffset.
-						iTotalWidth = LarghezzaColonna[0] + LarghezzaColonna[1]; ;
+						// In the history view only the first two columns of the first table are
+						// key columns (none in the others); otherwise three, or four for the third
+						// table, matching Aoffset.
+						iTotalWidth = offset == 0 ? 0 : LarghezzaColonna[0] + LarghezzaColonna[1]; ;
 					}
 					else
 					{
@@ -286,7 +288,8 @@ namespace ReportUtility
 						iRightMargin = iTotalWidth + LarghezzaColonna[i];
 
 						// If PrintWidth is greater than the width of the Margin, we stop and set the last column to print (cellWidths).
-						if (iRightMargin > e.MarginBounds.Width)
+						// The first column of a section is always taken, even when too wide, so every section moves on.
+						if (iRightMargin > e.MarginBounds.Width && i > cStart)
 						{
 							AllColumnPrinted = false;
 							cEnd = i;
@@ -529,11 +532,11 @@ namespace ReportUtility
 				else
 				{
 					// After the last column section of a table, the state is reset and the next
-					// selectable table is chosen; when none is left gridManaged becomes -1 and the
-					// next call ends printing with HasMorePages false.
+					// selectable table is chosen; when none is left gridManaged becomes -1 and
+					// printing ends with this page.
 					BeginPrintInit();
 					SelectGrid();
-					e.HasMorePages = true;
+					e.HasMorePages = gridManaged != -1;
 					return;
 				}
 

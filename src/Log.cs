@@ -2167,7 +2167,9 @@ namespace ReportUtility
                         nameEvent = "ev" + nameEvent;
                     }
                 }
-                if (nameEvent == "")
+                // As in addEvents, only a five-field line with no name becomes "####"; a four-field
+                // event left without a name (an unknown program state) is skipped below.
+                if (nameEvent == "" && elementsLine.Length == 5)
                 {
                     nameEvent = "####";
                 }
@@ -2311,7 +2313,7 @@ namespace ReportUtility
                         addedColumns = len - localColumns;
                         for (int j = 0; j < addedColumns; j++)
                         {
-                            columnName = "Column_#_" + j.ToString();
+                            columnName = "Column_#_" + (len - addedColumns - 3 + j).ToString();
                             Static.datasetLog.Tables["Table"].Columns.Add(columnName);
                             localColumns = len;
                         }

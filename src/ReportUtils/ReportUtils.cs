@@ -30,7 +30,8 @@ namespace ReportUtility.ReportUtils
             // Obtain the required area dimensions.
             SizeF sizeF = new SizeF();
             // A 1x1 bitmap gives a Graphics for measuring text without a visible surface.
-            using (Graphics grfx = Graphics.FromImage(new Bitmap(1, 1)))
+            using (Bitmap bmp = new Bitmap(1, 1))
+            using (Graphics grfx = Graphics.FromImage(bmp))
             {
                 // Passing the width makes MeasureString wrap lines, so the height grows with the
                 // line count.

@@ -57,6 +57,14 @@ namespace ReportUtility.Tests
             Assert.Equal("00-0C-C6-12-34-56", Static.iFileMac_);
             Assert.Equal(1, Static.static_tabControl_GridGraph.TabPages.Count);
             Assert.Same(Static.static_tabPage_AuditTrail, Static.static_tabControl_GridGraph.SelectedTabPage);
+
+            // A window inside the first file alone still loads that file.
+            Static.dtStart = new DateTime(2024, 1, 15, 9, 0, 0);
+            Static.dtEnd = new DateTime(2024, 1, 16, 11, 0, 0);
+            SequenceTests.Wait(Static.audit.OttieniElencoDaCaricare(Static.AUDIT_ON_PC));
+            Assert.Single(Static.listFilesToLoad);
+            LoadRange(Static.dtStart, Static.dtEnd);
+            Assert.Equal(2, Static.gridViewAuditsT.RowCount);
         }
 
         [Fact]
