@@ -593,16 +593,13 @@ namespace ReportUtility
         private void UpperPathFolder(string actualPath)
         {
             string folderName = "";
-            string actualPathASub = "";
             int indiceSplit = -1;
             if (actualPath.EndsWith("/"))
             {
                 folderName = actualPath.Substring(0, actualPath.Length - 1);
-                actualPathASub = actualPath.Substring(0, actualPath.Length - 1);
             }
             indiceSplit = folderName.LastIndexOf("/");
             folderName = folderName.Substring(0, indiceSplit + 1);
-            actualPathASub = actualPathASub.Substring(indiceSplit + 1, actualPathASub.Length - indiceSplit - 1);
 
             PathTarget = folderName;
             DirFolder = System.IO.Path.GetFileName(folderName.TrimEnd('/'));
