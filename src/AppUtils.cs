@@ -18,10 +18,7 @@ namespace ReportUtility
         // flags for ShowWindow
         const int SW_RESTORE = 9;
 
-        /// <summary>
-        /// Despite the name, this returns the current Process object, not its name.
-        /// </summary>
-        public static Process getCurrentProcessName()
+        public static Process getCurrentProcess()
         {
             return Process.GetCurrentProcess();
         }
@@ -32,11 +29,9 @@ namespace ReportUtility
         /// </summary>
         public static bool checkForProcessRunning(Process process)
         {
-            string procName = process.ProcessName;
-
             // GetProcessesByName skips processes that end meanwhile (under Mono reading their name
             // would throw); under Mono the other instance is found by its saved window only.
-            int count = Process.GetProcessesByName(procName).Length;
+            int count = Process.GetProcessesByName(process.ProcessName).Length;
             if (count > 1 || savedProcess() != null)
             {
                 return true;

@@ -733,7 +733,7 @@ namespace ReportUtility
             LogBackupFile.WriteLine("-------- HISTORY ALARMS MANAGEMENT ---------");
             bool request = true;
             string fileTransferRequest = "data/transfer/alarm_log.ind";
-            string fileOnTarget = "";
+            string fileBkp = "";
             string nameFilePc = "";
             string dataPath = pathBackup + "\\" + target.nodoRete.nr_alias + "\\.AlarmHistory";
 
@@ -762,10 +762,10 @@ namespace ReportUtility
                 // The local name uses the download time, such as
                 // yyyy_MM_dd__HH_mm_ss_alarm_log.his, so every run keeps its own copy.
                 nameFilePc = _dateTimeFile.ToString("yyyy_MM_dd") + "__" + _dateTimeFile.ToString("HH_mm_ss") + "_alarm_log.his";
-                fileOnTarget = dataPath + "//" + nameFilePc;
+                fileBkp = dataPath + "//" + nameFilePc;
                 fileTransferRequest = "data/history/alarm_log.his";
 
-                await ftpClient.download(fileTransferRequest, fileOnTarget);
+                await ftpClient.download(fileTransferRequest, fileBkp);
                 LogBackupFile.WriteLine("        [.AlarmHistory] " + nameFilePc + " --> copy successed");
 
             }

@@ -85,14 +85,12 @@ namespace ReportUtility
             ushort numeroRegister)
         {
             bool ret = false;
-            ushort numreg = numeroRegister;
-            if (chiediRegister(indirizzo, numreg))
+            if (chiediRegister(indirizzo, numeroRegister))
             {
                 for (int i = 0; i < numeroRegister; i++)
                 {
                     // Register i is big-endian at bytes 9+2i (high) and 10+2i (low).
-                    UInt32 ret1 = ((RecvBytes[9 + i * 2]) * 256u) + RecvBytes[10 + i * 2];
-                    ricevuti[i] = ret1;
+                    ricevuti[i] = ((RecvBytes[9 + i * 2]) * 256u) + RecvBytes[10 + i * 2];
                     ret = true;
                 }
             }
@@ -107,8 +105,7 @@ namespace ReportUtility
             ushort numeroBool)
         {
             bool ret = false;
-            ushort numreg = numeroBool;
-            if (chiediRegister(indirizzo, numreg))
+            if (chiediRegister(indirizzo, numeroBool))
             {
                 for (int i = 0; i < numeroBool; i++)
                 {
@@ -426,9 +423,7 @@ namespace ReportUtility
         /// <returns>Returns true/false se funzione va a buon fine</returns>
         public bool DoSocketGet(string server, int timeout)
         {
-            string s;
-            s = "GET / HTTP/1.1\r\nHost: " + server + "\r\nDbgAgent: Open\r\n\r\n";
-            Byte[] sendBytes = ASCII.GetBytes(s);
+            Byte[] sendBytes = ASCII.GetBytes("GET / HTTP/1.1\r\nHost: " + server + "\r\nDbgAgent: Open\r\n\r\n");
             Byte[] bytes = new Byte[10000];
             bool ret = false;
 

@@ -253,8 +253,7 @@ namespace ReportUtility
                                     listFilesArchive.Add(inString);
                                     slistDimFilesArchive.Add(inString, dimPrg);                                    
                                     slistFilesArchiveMultiple.Add(inString, STATUS_CUE);
-                                    List<String> fileList = new List<string>();
-                                    Static.slistMultiple.Add(inString, fileList);
+                                    Static.slistMultiple.Add(inString, new List<string>());
                                     Static.slistMultiple[inString].Add(fileName);
                                 }
 
@@ -282,8 +281,7 @@ namespace ReportUtility
                             listFilesArchive.Add(inString);
                             slistDimFilesArchive.Add(inString, dimPrg);
                             slistFilesArchiveMultiple.Add(inString, STATUS_STD);
-                            List<String> fileList = new List<string>();
-                            Static.slistMultiple.Add(inString, fileList);
+                            Static.slistMultiple.Add(inString, new List<string>());
                             Static.slistMultiple[inString].Add(fileName);
                         }
                     }
@@ -306,17 +304,15 @@ namespace ReportUtility
             // DefaultPath.
             if (PathTarget != DefaultPath)
             {
-                string name = "..";
                 nImage = ReportUtility.Properties.Resources.ico_47_folder;
-                dGV_FolderFiles.Rows.Add(nImage, name, "");
+                dGV_FolderFiles.Rows.Add(nImage, "..", "");
             }
 
             listDirArchive.Sort();
             for (int i = 0; i < listDirArchive.Count; i++)
             {
-                string name = listDirArchive[i];
                 nImage = ReportUtility.Properties.Resources.ico_47_folder;
-                dGV_FolderFiles.Rows.Add(nImage, name, "");
+                dGV_FolderFiles.Rows.Add(nImage, listDirArchive[i], "");
             }
 
             // The refresh row appears only in audit mode (index 1), and not while the alarm
@@ -394,12 +390,9 @@ namespace ReportUtility
 
         private void SetHistoryGrid()
         {
-            Image nImage;
-
             dGV_FolderFiles.Rows.Clear();
 
-            nImage = ReportUtility.Properties.Resources.ico_63_AlarmLog; 
-            dGV_FolderFiles.Rows.Add(nImage, STRING_HISTORY, "");
+            dGV_FolderFiles.Rows.Add(ReportUtility.Properties.Resources.ico_63_AlarmLog, STRING_HISTORY, "");
         }
 
         private void dGV_FolderFiles_DoubleClick(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace ReportUtility
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            Process p = AppUtils.getCurrentProcessName();
+            Process p = AppUtils.getCurrentProcess();
             // The restart marker is read (and so removed) first: the restarting instance may
             // already have ended, and under Mono other instances are named "mono-sgen".
             if (!AppUtils.isRestartRequired() && AppUtils.checkForProcessRunning(p))

@@ -150,7 +150,7 @@ namespace ReportUtility
                     // One count per ping, released in p_PingCompleted, so Wait returns only after
                     // every reply or 100 ms timeout has come back.
                     countdown.AddCount();
-                    p.SendAsync(ping_var, 100, (object)ping_var);
+                    p.SendAsync(ping_var, 100, ping_var);
                 }
             }
             countdown.Signal();
@@ -257,13 +257,13 @@ namespace ReportUtility
                     {
                         // Both maps keep only the first entry for a key, so with duplicates
                         // ipToMac and macToIp need not describe the same pairs.
-                        if (!ipToMac.ContainsKey((object)ip.ToString()))
+                        if (!ipToMac.ContainsKey(ip.ToString()))
                         {
-                            ipToMac.Add((object)ip.ToString(), (object)mac);
+                            ipToMac.Add(ip.ToString(), mac);
                         }
-                        if (!macToIp.ContainsKey((object)mac))
+                        if (!macToIp.ContainsKey(mac))
                         {
-                            macToIp.Add((object)mac, (object)ip.ToString());
+                            macToIp.Add(mac, ip.ToString());
                         }
                     }
                 }
@@ -297,9 +297,7 @@ namespace ReportUtility
             for (int i = 0; i < Static.anagraficaTarget.managed_target.Count; i++)
             {
                 Target tmpTarget = (Target)Static.anagraficaTarget.managed_target.GetByIndex(i);
-                string mac = tmpTarget.nodoRete.nr_mac;
-                string ip = tmpTarget.nodoRete.nr_ip;
-                tmpTarget.nodoRete.verificaArp(ip, mac);
+                tmpTarget.nodoRete.verificaArp(tmpTarget.nodoRete.nr_ip, tmpTarget.nodoRete.nr_mac);
             }
 
             // Filtra runs on the scan task: the label is changed on its own thread.
@@ -323,7 +321,7 @@ namespace ReportUtility
         }
         public void aggiungiNodoAlrania(Target tgt)
         {
-            tgt.nodoRete.aggiornaAlias(1);
+            tgt.nodoRete.aggiornaAlias(Static.SEARCH_MOD);
             Image img;
             bool in_file;
             if (tgt.nodoRete.nr_alias == "")
@@ -490,7 +488,7 @@ namespace ReportUtility
                                         newTarget.nodoRete = this;
                                         if (automatic_scan)
                                         {
-                                            aggiornaAlias(0);
+                                            aggiornaAlias(Static.SEARCH_OPT);
                                         }
                                         Static.anagraficaTarget.filtered_target.Add(nr_mac, newTarget);
                                     }
@@ -536,7 +534,7 @@ namespace ReportUtility
             {
                 if (client.DoSocketGet(nr_ip, Static.modbusTimeout))
                 {
-                    client.leggiStringa((ushort)141, ref realMac, 18);
+                    client.leggiStringa(141, ref realMac, 18);
                     // Closed as the scan closes its own, or every backup leaves a connection open on the device.
                     client.CloseSocket();
                 }
