@@ -935,14 +935,14 @@ namespace ReportUtility
             Static.listFilesToLoad.Clear();
             switch (Static.multipleFileSelection)
             {
-                case 0:
+                case Static.MPS_SEL_MAX_POINTS:
                     // from selected to last
                     foreach (string el in Static.slistMultiple[key])
                     {
                         // Files are added from the selected one onward until the estimated point
                         // count reaches 5,000,000. The estimate adds numPointsEachSerie ×
                         // numSeries per file. The file that crosses the limit is still included.
-                        if (index >= Static.multipleFileSelected && numPointAdded < 5000000L)
+                        if (index >= Static.multipleFileSelected && numPointAdded < Static.MAX_NUMBER_POINTS_SERIES)
                         {
                             await this.AddMultipleFileToLoad(where, el);
                             numPointAdded += Static.infoMultipleFile.numPointsEachSerie * Static.infoMultipleFile.numSeries;
@@ -950,10 +950,10 @@ namespace ReportUtility
                         index++;
                     }
                     break;
-                case 1:
+                case Static.MPS_SEL_ONLY_ONE:
                     await this.AddMultipleFileToLoad(where, Static.slistMultiple[key][Static.multipleFileSelected]);
                     break;
-                case 2:
+                case Static.MPS_SEL_ALL_FILTERED:
                     // loads all
                     foreach (string el in Static.slistMultiple[key])
                     {
@@ -966,7 +966,7 @@ namespace ReportUtility
                         // example, dimTotFiles = 2e7, numSeries = 20, numPointsEachSerie = 5e4 and
                         // dimFile = 1e5 give 2e13 / 1e5 / 5e6 = 40, so every 40th row is kept. A
                         // result of 0 or 1 means every row is kept.
-                        step = (int)(Static.infoMultipleFile.dimTotFiles * Static.infoMultipleFile.numSeries * Static.infoMultipleFile.numPointsEachSerie / Static.infoMultipleFile.dimFile / 5000000L);
+                        step = (int)(Static.infoMultipleFile.dimTotFiles * Static.infoMultipleFile.numSeries * Static.infoMultipleFile.numPointsEachSerie / Static.infoMultipleFile.dimFile / Static.MAX_NUMBER_POINTS_SERIES);
                         if (step > 1)
                         {
                             Static.infoMultipleFile.step = step;
@@ -992,7 +992,7 @@ namespace ReportUtility
             string filePc = "";
             switch (where)
             {
-                case 0:
+                case Static.MULTIPLE_ON_PC:
                     if (s.Contains("["))
                     {
                         slocPath = Static.infoMultipleFile.nameHead + "\\";
@@ -1003,7 +1003,7 @@ namespace ReportUtility
                     }
                     nameFile = Static.infoMultipleFile.pathTarget + "\\" + slocPath + s;
                     break;
-                case 1:
+                case Static.MULTIPLE_ON_TG:
                     Console.WriteLine("==I================ Download ============ " + DateTime.Now.ToString());
                     fromPath = "ftp://"
                              + Static.targetOnLineSelected.nodoRete.nr_ip;
@@ -1203,7 +1203,7 @@ namespace ReportUtility
 
             this.PopulateGrid();
             // Above 5,000,000 points only the grid is built; the chart is skipped.
-            if (Static.TotalNumberOfPointsSeries <= 5000000)
+            if (Static.TotalNumberOfPointsSeries <= Static.MAX_NUMBER_POINTS_SERIES)
             {
                 this.PopulateChart();
             }
@@ -2018,7 +2018,7 @@ namespace ReportUtility
             {
                 // Error lines are shown in the trace box. The trace panel opens only if the user
                 // answers yes.
-                Static.txtBoxTrace.Lines = (string[])Static.listErrorOnLog.ToArray();
+                Static.txtBoxTrace.Lines = Static.listErrorOnLog.ToArray();
                 if (MessageBox.Show(Static.getString("msgbox.opentrace"), Static.getString("msgbox.error"), MessageBoxButtons.YesNo, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
                 {
                     Static.splitC_General.Collapsed = false;
@@ -2329,7 +2329,7 @@ namespace ReportUtility
 
                     // Single-file and ZERO loads keep every row. Multiple loads stop at 5,000,000
                     // points, or with "load all" keep every step-th row plus the last one.
-                    if (!Static.isSequenceMULTIPLE || (Static.isSequenceMULTIPLE && Static.multipleFileSelection != 2 && Static.TotalNumberOfPointsSeries + numberOfSeries < 5000000) || (Static.isSequenceMULTIPLE && Static.multipleFileSelection == 2 && ((localRow % Static.infoMultipleFile.step == 0)|| localRow==Static.listaSortedLogginInUse.Count-1)))
+                    if (!Static.isSequenceMULTIPLE || (Static.isSequenceMULTIPLE && Static.multipleFileSelection != Static.MPS_SEL_ALL_FILTERED && Static.TotalNumberOfPointsSeries + numberOfSeries < Static.MAX_NUMBER_POINTS_SERIES) || (Static.isSequenceMULTIPLE && Static.multipleFileSelection == Static.MPS_SEL_ALL_FILTERED && ((localRow % Static.infoMultipleFile.step == 0)|| localRow==Static.listaSortedLogginInUse.Count-1)))
                     {
                         Static.datasetLog.Tables["Table"].Rows.Add(elementsLine);
                         Static.TotalNumberOfPointsSeries += numberOfSeries;
@@ -2412,8 +2412,7 @@ namespace ReportUtility
                     Static.gridViewLoggingsT.OptionsView.ColumnAutoWidth = false;
                 }
             }
-            string appo2 = "1================ PopulateGrid Loggin End ============= ";
-            System.Console.WriteLine(appo2 + DateTime.Now.ToString());
+            System.Console.WriteLine("1================ PopulateGrid Loggin End ============= " + DateTime.Now.ToString());
 
             // -- RICETTA
             Static.recipeDataTable = new DataTable();
@@ -2436,11 +2435,9 @@ namespace ReportUtility
                 Static.gridViewRecipesT.OptionsView.ColumnAutoWidth = false;
             }
 
-            string appo3 = "2================ PopulateGrid Recipe End ============= ";
-            System.Console.WriteLine(appo3 + DateTime.Now.ToString());
+            System.Console.WriteLine("2================ PopulateGrid Recipe End ============= " + DateTime.Now.ToString());
 
-            string appo4 = "END============== PopulateGrid End ==================== ";
-            System.Console.WriteLine(appo4 + DateTime.Now.ToString());
+            System.Console.WriteLine("END============== PopulateGrid End ==================== " + DateTime.Now.ToString());
             System.Console.Write(numberOfSeries.ToString() + " Series; ");
             if (numberOfSeries > 0)
             {
@@ -2522,8 +2519,7 @@ namespace ReportUtility
                 this.populateAlarmsGrid(localDataSet);
             }
 
-            string appo2_3 = "1================ PopulateGrid Alarms End ============= ";
-            System.Console.WriteLine(appo2_3 + DateTime.Now.ToString());
+            System.Console.WriteLine("1================ PopulateGrid Alarms End ============= " + DateTime.Now.ToString());
 
         }
 
@@ -2590,7 +2586,7 @@ namespace ReportUtility
         {
             Static.setOperationTextModern(Static.getString("msgsplash.grid"));
             System.Console.WriteLine("0================ PopulateGridAudits ================== " + DateTime.Now.ToString());
-            string appoTime = "";
+            string appoTag = "";
             string[] elementsLine_audits;
             string[] elementsAudit;
             int lenElements_audits;
@@ -2630,13 +2626,13 @@ namespace ReportUtility
 
                     if (elementsLine_audits[0].StartsWith("#TEMP#"))
                     {
-                        appoTime = elementsLine_audits[0];
+                        appoTag = elementsLine_audits[0];
                     }
                     else
                     {
-                        appoTime = "";
+                        appoTag = "";
                     }
-                    elementsAudit = Static.audit.AuditTrailComposition(elementsLine_audits, appoTime);
+                    elementsAudit = Static.audit.AuditTrailComposition(elementsLine_audits, appoTag);
                     // Rows that come back marked "D" are not shown and do not use up an index.
                     if (elementsAudit[0] != "D")
                     {
@@ -2650,8 +2646,7 @@ namespace ReportUtility
                 this.populateAuditTrailGrid();
             }
 
-            string appo2_3 = "1================ PopulateGrid Audits End ============= ";
-            System.Console.WriteLine(appo2_3 + DateTime.Now.ToString());
+            System.Console.WriteLine("1================ PopulateGrid Audits End ============= " + DateTime.Now.ToString());
         }
 
         private void populateAuditTrailGrid()
@@ -2721,7 +2716,7 @@ namespace ReportUtility
             NumberFormatInfo myInfo = new NumberFormatInfo();
             myInfo.CurrencyDecimalSeparator = ",";
             myInfo.CurrencyGroupSeparator = ".";
-            int localColumnsStartTemp = 0;
+            int numDecimal = 0;
             Static.setOperationTextModern(Static.getString("msgsplash.chart"));
             System.Console.WriteLine("0================ PopulateChart ======================= " + DateTime.Now.ToString());
             Static.listaGruppoNumerodecimali.Clear();
@@ -2742,7 +2737,7 @@ namespace ReportUtility
                 this.LoadCustomPalette();
 
                 string[] elementsTitle = Static.listaLogginTitle.Split(';');
-                string[] elementsLine = Static.listaLogginUnits.Split(';');
+                string[] elementsUnits = Static.listaLogginUnits.Split(';');
                 string[] elementsGroup = Static.listaLogginGroup.Split(';');
                 string appoLogUnit = "";
                 string appoTitle = "";
@@ -2756,7 +2751,7 @@ namespace ReportUtility
                 string strDate;
                 string strTime;
                 double tempValue;
-                bool isNullPresentInEachColumn;
+                bool isNullCell;
 
                 Static.SerieExtended serieExExt;
                 for (int j = 3; j < Static.gridViewLoggingsT.Columns.Count; j++)
@@ -2771,9 +2766,9 @@ namespace ReportUtility
                         isAppoTitle = true;
                     }
 
-                    if (j < elementsLine.Length)
+                    if (j < elementsUnits.Length)
                     {
-                        appoLogUnit = elementsLine[j];
+                        appoLogUnit = elementsUnits[j];
                     }
                     else
                     {
@@ -2810,12 +2805,12 @@ namespace ReportUtility
                     isFirstPoint = true;
                     for (int k = 0; k < Static.gridViewLoggingsT.RowCount; k++)
                     {
-                        isNullPresentInEachColumn = false;
+                        isNullCell = false;
                         lineString = "";
                         if (DBNull.Value.Equals(Static.gridViewLoggingsT.GetRowCellValue(k, Static.gridViewLoggingsT.Columns[j].FieldName)))
                         {
                             lineString = "null";
-                            isNullPresentInEachColumn = true;
+                            isNullCell = true;
                         }
                         else
                         {
@@ -2832,9 +2827,9 @@ namespace ReportUtility
                             elementToChangeAppo = lineString.Split(',');
                             // The largest decimal count is not reset between series, so each
                             // series records the maximum seen so far.
-                            if (elementToChangeAppo.Length == 2 && elementToChangeAppo[1].Length > localColumnsStartTemp)
+                            if (elementToChangeAppo.Length == 2 && elementToChangeAppo[1].Length > numDecimal)
                             {
-                                localColumnsStartTemp = elementToChangeAppo[1].Length;
+                                numDecimal = elementToChangeAppo[1].Length;
                             }
                         }
 
@@ -2844,7 +2839,7 @@ namespace ReportUtility
                         DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempValue });
                         // Null cells, the event-only rows, add no point and do not count towards
                         // min or max.
-                        if (!isNullPresentInEachColumn )
+                        if (!isNullCell )
                         {
                             serieExExt.serie.Points.Add(point);
                             if (isFirstPoint)
@@ -2867,10 +2862,10 @@ namespace ReportUtility
                     serieExExt.unit = appoLogUnit;
                     serieExExt.mm_original.Set(minmaxTemp);
 
-                    serieExExt.numDecimal = localColumnsStartTemp;
+                    serieExExt.numDecimal = numDecimal;
                     Static.listSeriesDev.Add(serieExExt);
                     Static.listSeriesStand.Add(serieExExt.serie);
-                    Static.AggiungiListaGruppoDecimali(localColumnsStartTemp, intGroup);
+                    Static.AggiungiListaGruppoDecimali(numDecimal, intGroup);
                 }
 
                 //EVENTI
@@ -2922,8 +2917,7 @@ namespace ReportUtility
                                 {
                                     Static.listSingularityPoints.Add(strDate + " " + strTime + " " + appoTitle, lineString);
                                 }
-                                DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt });
-                                seriesEvent.serie.Points.Add(point);
+                                seriesEvent.serie.Points.Add(new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt }));
                             }
                         }
                         Static.listEventsDev.Add(seriesEvent);
@@ -2960,8 +2954,7 @@ namespace ReportUtility
                                 {
                                     Static.listSingularityPoints.Add(strDate + " " + strTime + " " + appoTitle, lineString);
                                 }
-                                DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt });
-                                seriesEvent.serie.Points.Add(point);
+                                seriesEvent.serie.Points.Add(new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt }));
                             }
                         }
                         Static.listEventsDev.Add(seriesEvent);
@@ -3004,8 +2997,7 @@ namespace ReportUtility
                                     {
                                         Static.listSingularityPoints.Add(strDate + " " + strTime + " " + appoTitle, lineString);
                                     }
-                                    DevExpress.XtraCharts.SeriesPoint point = new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt });
-                                    seriesEvent.serie.Points.Add(point);
+                                    seriesEvent.serie.Points.Add(new DevExpress.XtraCharts.SeriesPoint(localDateTime, new double[] { tempInt }));
                                 }
                             }
                         }
@@ -3084,8 +3076,7 @@ namespace ReportUtility
 
         private double CalcolaData(string date, string time)
         {
-            DateTime localDateTime = getDateTimeFromStrings(date, time);
-            return localDateTime.ToOADate();
+            return getDateTimeFromStrings(date, time).ToOADate();
         }
 
         private DateTime CalcolaDataDev(string date, string time)
@@ -3301,16 +3292,13 @@ namespace ReportUtility
                 switch (Static.chartType)
                 {
                     case SeriesChartType.Point:
-                        PointSeriesView psv = new PointSeriesView();
-                        serieEx.ChartType = psv;
+                        serieEx.ChartType = new PointSeriesView();
                         break;
                     case SeriesChartType.Line:
-                        LineSeriesView lsv = new LineSeriesView();
-                        serieEx.ChartType = lsv;
+                        serieEx.ChartType = new LineSeriesView();
                         break;
                     case SeriesChartType.StepLine:
-                        StepLineSeriesView slsv = new StepLineSeriesView();
-                        serieEx.ChartType = slsv;
+                        serieEx.ChartType = new StepLineSeriesView();
                         break;
                 }
                 // The first series of each group creates that group's Y axis, with its range set
@@ -3350,21 +3338,21 @@ namespace ReportUtility
                     }
                     // The ghost series has no points. It adds a "Group n" entry with the group's
                     // color to the legend.
-                    DevExpress.XtraCharts.Series tempts = new DevExpress.XtraCharts.Series();
-                    tempts.Name = groupSeries;
+                    DevExpress.XtraCharts.Series ghostSeries = new DevExpress.XtraCharts.Series();
+                    ghostSeries.Name = groupSeries;
                     if(serieEx.unit == "")
                     {
-                        tempts.LegendTextPattern = "{S}";
+                        ghostSeries.LegendTextPattern = "{S}";
                     }
                     else
                     {
-                        tempts.LegendTextPattern = "{S} (" + serieEx.unit + ")";
+                        ghostSeries.LegendTextPattern = "{S} (" + serieEx.unit + ")";
                     }
                     axis.Color = serieEx.Color;
                     axis.Title.TextColor = serieEx.Color;
-                    tempts.View.Color = serieEx.Color;
+                    ghostSeries.View.Color = serieEx.Color;
 
-                    Static.listSeriesGhost.Add(tempts);
+                    Static.listSeriesGhost.Add(ghostSeries);
                 }
                 else
                 {
@@ -3416,7 +3404,7 @@ namespace ReportUtility
                 Static.chartC_LogginEvents.Series.Add(tempSeries);
                 ((DevExpress.XtraCharts.PointSeriesView)(tempSeries.View)).AxisY = axis;
 
-                ((DevExpress.XtraCharts.PointSeriesView)(tempSeries.View)).Pane = ((DevExpress.XtraCharts.XYDiagram2D)Static.diagram).Panes[0];
+                ((DevExpress.XtraCharts.PointSeriesView)(tempSeries.View)).Pane = Static.diagram.Panes[0];
             }
             
 
@@ -3448,9 +3436,9 @@ namespace ReportUtility
                             break;
 
                         case SeriesChartType.StepLine:
-                            ((DevExpress.XtraCharts.LineSeriesView)((DevExpress.XtraCharts.StepLineSeriesView)s.View)).MarkerVisibility = DevExpress.Utils.DefaultBoolean.True;
-                            ((DevExpress.XtraCharts.LineSeriesView)((DevExpress.XtraCharts.StepLineSeriesView)s.View)).LineMarkerOptions.Size = 6;
-                            ((DevExpress.XtraCharts.LineSeriesView)((DevExpress.XtraCharts.StepLineSeriesView)s.View)).LineMarkerOptions.Kind = DevExpress.XtraCharts.MarkerKind.VerticalCross;
+                            ((DevExpress.XtraCharts.StepLineSeriesView)s.View).MarkerVisibility = DevExpress.Utils.DefaultBoolean.True;
+                            ((DevExpress.XtraCharts.StepLineSeriesView)s.View).LineMarkerOptions.Size = 6;
+                            ((DevExpress.XtraCharts.StepLineSeriesView)s.View).LineMarkerOptions.Kind = DevExpress.XtraCharts.MarkerKind.VerticalCross;
                             break;
                     }
                 }
@@ -3468,7 +3456,7 @@ namespace ReportUtility
                             break;
 
                         case SeriesChartType.StepLine:
-                            ((DevExpress.XtraCharts.LineSeriesView)((DevExpress.XtraCharts.StepLineSeriesView)s.View)).MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
+                            ((DevExpress.XtraCharts.StepLineSeriesView)s.View).MarkerVisibility = DevExpress.Utils.DefaultBoolean.False;
                             break;
                     }
                 }
@@ -3734,7 +3722,7 @@ namespace ReportUtility
             }
             localLine = END_OF_DATAL + ";";
             Static.listCsvToSave.Add(localLine);
-            Static.txtBoxTrace.Lines = (string[])Static.listCsvToSave.ToArray();
+            Static.txtBoxTrace.Lines = Static.listCsvToSave.ToArray();
         }
 
         public void generateAlarmsCsv()
@@ -3811,7 +3799,7 @@ namespace ReportUtility
                 }
             }
 
-            Static.txtBoxTrace.Lines = (string[])Static.listCsvToSave.ToArray();
+            Static.txtBoxTrace.Lines = Static.listCsvToSave.ToArray();
         }
 
         // AUDIT TRAIL
@@ -3902,7 +3890,7 @@ namespace ReportUtility
             // Entry 3 is the "Name" line. The first and last row dates are appended to it. With
             // one row, lastRow stays empty.
             Static.listCsvToSave[3] = Static.listCsvToSave[3] + firstRow + ";" + lastRow + ";";
-            Static.txtBoxTrace.Lines = (string[])Static.listCsvToSave.ToArray();
+            Static.txtBoxTrace.Lines = Static.listCsvToSave.ToArray();
         }
    
     }
