@@ -1456,11 +1456,11 @@ namespace ReportUtility
             {
                 case "Legend":
                     Static.chartC_LogginEvents.CrosshairOptions.ContentShowMode = CrosshairContentShowMode.Legend;
-                    Static.opt_chart_Where_Show_Argument = 0;
+                    Static.opt_chart_Where_Show_Argument = Static.OPT_ARG_ON_LEGEND;
                     break;
                 case "Label":
                     Static.chartC_LogginEvents.CrosshairOptions.ContentShowMode = CrosshairContentShowMode.Label;
-                    Static.opt_chart_Where_Show_Argument = 1;
+                    Static.opt_chart_Where_Show_Argument = Static.OPT_ARG_ON_CURSOR;
                     break;
             }
             Static.setVisibilityArgumentTitle();

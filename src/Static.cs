@@ -77,7 +77,7 @@ namespace ReportUtility
         public static bool isCryptlogger = false;
         public static string workingDirectoryPath = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ReportUtility\\";
 
-        public static int multipleFileSelection = 0;
+        public static int multipleFileSelection = MPS_SEL_MAX_POINTS;
         public static int multipleFileSelected = 0;
 
         #region InfoMultipleFile
@@ -288,7 +288,7 @@ namespace ReportUtility
         #endregion Val store
 
         #region DATAGRIDVIEW
-        // Recipe 
+        // Datalog
         public static DevExpress.XtraGrid.GridControl gridControlLoggingsT = new DevExpress.XtraGrid.GridControl();
         public static DevExpress.XtraGrid.Views.Grid.GridView gridViewLoggingsT = new DevExpress.XtraGrid.Views.Grid.GridView();
 
@@ -296,7 +296,7 @@ namespace ReportUtility
         public static DevExpress.XtraGrid.GridControl gridControlEventssT = new DevExpress.XtraGrid.GridControl();
         public static DevExpress.XtraGrid.Views.Grid.GridView gridViewEventssT = new DevExpress.XtraGrid.Views.Grid.GridView();
 
-        // Datalog
+        // Recipe
         public static DevExpress.XtraGrid.GridControl gridControlRecipesT = new DevExpress.XtraGrid.GridControl();
         public static DevExpress.XtraGrid.Views.Grid.GridView gridViewRecipesT = new DevExpress.XtraGrid.Views.Grid.GridView();
 
@@ -395,32 +395,32 @@ namespace ReportUtility
         public static string xml_chart_Pattern_Group;
         public static string xml_chart_Pattern_AxisX;
 
-        public static string[] xml_device_Alias = new string[255];
-        public static string[] xml_device_Ip = new string[255];
-        public static string[] xml_device_Mac = new string[255];
-        public static string[] xml_device_Nick = new string[255];
-        public static string[] xml_device_Type = new string[255];
-        public static string[] xml_device_User = new string[255];
-        public static string[] xml_device_Pasw = new string[255];
+        public static string[] xml_device_Alias = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_Ip = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_Mac = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_Nick = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_Type = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_User = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_Pasw = new string[DIM_DEVICE_ARRAY];
 
-        public static bool[] xml_device_bck_Abilitation = new bool[255];
-        public static bool[] xml_device_bck_Abilitation_Timing = new bool[255];
-        public static bool[] xml_device_bck_Abilitation_Cycling = new bool[255];
-        public static int[] xml_device_bck_Cycling_Selection = new int[255];
-        public static bool[] xml_device_bck_Timing_Check_1 = new bool[255];
-        public static bool[] xml_device_bck_Timing_Check_2 = new bool[255];
-        public static bool[] xml_device_bck_Timing_Check_3 = new bool[255];
-        public static bool[] xml_device_bck_Timing_Check_4 = new bool[255];
-        public static string[] xml_device_bck_Timing_Selection_1 = new string[255];
-        public static string[] xml_device_bck_Timing_Selection_2 = new string[255];
-        public static string[] xml_device_bck_Timing_Selection_3 = new string[255];
-        public static string[] xml_device_bck_Timing_Selection_4 = new string[255];
-        public static bool[] xml_device_bck_Abilitation_Type1 = new bool[255];
-        public static bool[] xml_device_bck_Abilitation_Type2 = new bool[255];
-        public static bool[] xml_device_bck_Abilitation_Type3 = new bool[255];
-        public static bool[] xml_device_bck_Move_Type1 = new bool[255];
-        public static bool[] xml_device_bck_Move_Type2 = new bool[255];
-        public static bool[] xml_device_bck_Move_Type3 = new bool[255];
+        public static bool[] xml_device_bck_Abilitation = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Abilitation_Timing = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Abilitation_Cycling = new bool[DIM_DEVICE_ARRAY];
+        public static int[] xml_device_bck_Cycling_Selection = new int[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Timing_Check_1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Timing_Check_2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Timing_Check_3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Timing_Check_4 = new bool[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_bck_Timing_Selection_1 = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_bck_Timing_Selection_2 = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_bck_Timing_Selection_3 = new string[DIM_DEVICE_ARRAY];
+        public static string[] xml_device_bck_Timing_Selection_4 = new string[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Abilitation_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Abilitation_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Abilitation_Type3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Move_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Move_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] xml_device_bck_Move_Type3 = new bool[DIM_DEVICE_ARRAY];
 
         //Default
 
@@ -505,7 +505,7 @@ namespace ReportUtility
         public static bool def_opt_chart_Show_Argument_Title = true;
         public static bool def_opt_chart_Show_AxisY = true;
         public static bool def_opt_chart_Show_Name_AxisY = true;
-        public static int def_opt_chart_Where_Show_Argument = 0;
+        public static int def_opt_chart_Where_Show_Argument = OPT_ARG_ON_LEGEND;
         public static bool def_opt_chart_Abil_ZoomX = true;
         public static bool def_opt_chart_Abil_ZoomY = false;
         public static int def_opt_chart_Scale_Mode = 0;
@@ -599,7 +599,7 @@ namespace ReportUtility
         public static bool opt_chart_Show_Argument_Title;
         public static bool opt_chart_Show_AxisY;
         public static bool opt_chart_Show_Name_AxisY;
-        public static int opt_chart_Where_Show_Argument = 0;
+        public static int opt_chart_Where_Show_Argument = OPT_ARG_ON_LEGEND;
         public static bool opt_chart_Abil_ZoomX;
         public static bool opt_chart_Abil_ZoomY = false;
         public static int opt_chart_Scale_Mode = 0;
@@ -609,32 +609,32 @@ namespace ReportUtility
         public static string opt_chart_Pattern_Group;
         public static string opt_chart_Pattern_AxisX;
 
-        public static string[] opt_device_Alias = new string[255];
-        public static string[] opt_device_Ip = new string[255];
-        public static string[] opt_device_Mac = new string[255];
-        public static string[] opt_device_Nick = new string[255];
-        public static string[] opt_device_Type = new string[255];
-        public static string[] opt_device_User = new string[255];
-        public static string[] opt_device_Pasw = new string[255];
+        public static string[] opt_device_Alias = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_Ip = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_Mac = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_Nick = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_Type = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_User = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_Pasw = new string[DIM_DEVICE_ARRAY];
 
-        public static bool[] opt_device_bck_Abilitation = new bool[255];
-        public static bool[] opt_device_bck_Abilitation_Timing = new bool[255];
-        public static bool[] opt_device_bck_Abilitation_Cycling = new bool[255];
-        public static int[] opt_device_bck_Cycling_Selection = new int[255];
-        public static bool[] opt_device_bck_Timing_Check_1 = new bool[255];
-        public static bool[] opt_device_bck_Timing_Check_2 = new bool[255];
-        public static bool[] opt_device_bck_Timing_Check_3 = new bool[255];
-        public static bool[] opt_device_bck_Timing_Check_4 = new bool[255];
-        public static string[] opt_device_bck_Timing_Selection_1 = new string[255];
-        public static string[] opt_device_bck_Timing_Selection_2 = new string[255];
-        public static string[] opt_device_bck_Timing_Selection_3 = new string[255];
-        public static string[] opt_device_bck_Timing_Selection_4 = new string[255];
-        public static bool[] opt_device_bck_Abilitation_Type1 = new bool[255];
-        public static bool[] opt_device_bck_Abilitation_Type2 = new bool[255];
-        public static bool[] opt_device_bck_Abilitation_Type3 = new bool[255];
-        public static bool[] opt_device_bck_Move_Type1 = new bool[255];
-        public static bool[] opt_device_bck_Move_Type2 = new bool[255];
-        public static bool[] opt_device_bck_Move_Type3 = new bool[255];
+        public static bool[] opt_device_bck_Abilitation = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Abilitation_Timing = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Abilitation_Cycling = new bool[DIM_DEVICE_ARRAY];
+        public static int[] opt_device_bck_Cycling_Selection = new int[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Timing_Check_1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Timing_Check_2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Timing_Check_3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Timing_Check_4 = new bool[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_bck_Timing_Selection_1 = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_bck_Timing_Selection_2 = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_bck_Timing_Selection_3 = new string[DIM_DEVICE_ARRAY];
+        public static string[] opt_device_bck_Timing_Selection_4 = new string[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Abilitation_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Abilitation_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Abilitation_Type3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Move_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Move_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] opt_device_bck_Move_Type3 = new bool[DIM_DEVICE_ARRAY];
 
         //Modified
         public static string mod_gen_Language;
@@ -694,32 +694,32 @@ namespace ReportUtility
         public static string mod_chart_Pattern_AxisX;
 
         public static string[] mod_chart_Color_Series = new string[18];
-        public static string[] mod_device_Alias = new string[255];
-        public static string[] mod_device_Ip = new string[255];
-        public static string[] mod_device_Mac = new string[255];
-        public static string[] mod_device_Nick = new string[255];
-        public static string[] mod_device_Type = new string[255];
-        public static string[] mod_device_User = new string[255];
-        public static string[] mod_device_Pasw = new string[255];
+        public static string[] mod_device_Alias = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_Ip = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_Mac = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_Nick = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_Type = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_User = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_Pasw = new string[DIM_DEVICE_ARRAY];
 
-        public static bool[] mod_device_bck_Abilitation = new bool[255];
-        public static bool[] mod_device_bck_Abilitation_Timing = new bool[255];
-        public static bool[] mod_device_bck_Abilitation_Cycling = new bool[255];
-        public static int[] mod_device_bck_Cycling_Selection = new int[255];
-        public static bool[] mod_device_bck_Timing_Check_1 = new bool[255];
-        public static bool[] mod_device_bck_Timing_Check_2 = new bool[255];
-        public static bool[] mod_device_bck_Timing_Check_3 = new bool[255];
-        public static bool[] mod_device_bck_Timing_Check_4 = new bool[255];
-        public static string[] mod_device_bck_Timing_Selection_1 = new string[255];
-        public static string[] mod_device_bck_Timing_Selection_2 = new string[255];
-        public static string[] mod_device_bck_Timing_Selection_3 = new string[255];
-        public static string[] mod_device_bck_Timing_Selection_4 = new string[255];
-        public static bool[] mod_device_bck_Abilitation_Type1 = new bool[255];
-        public static bool[] mod_device_bck_Abilitation_Type2 = new bool[255];
-        public static bool[] mod_device_bck_Abilitation_Type3 = new bool[255];
-        public static bool[] mod_device_bck_Move_Type1 = new bool[255];
-        public static bool[] mod_device_bck_Move_Type2 = new bool[255];
-        public static bool[] mod_device_bck_Move_Type3 = new bool[255];
+        public static bool[] mod_device_bck_Abilitation = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Abilitation_Timing = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Abilitation_Cycling = new bool[DIM_DEVICE_ARRAY];
+        public static int[] mod_device_bck_Cycling_Selection = new int[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Timing_Check_1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Timing_Check_2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Timing_Check_3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Timing_Check_4 = new bool[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_bck_Timing_Selection_1 = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_bck_Timing_Selection_2 = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_bck_Timing_Selection_3 = new string[DIM_DEVICE_ARRAY];
+        public static string[] mod_device_bck_Timing_Selection_4 = new string[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Abilitation_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Abilitation_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Abilitation_Type3 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Move_Type1 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Move_Type2 = new bool[DIM_DEVICE_ARRAY];
+        public static bool[] mod_device_bck_Move_Type3 = new bool[DIM_DEVICE_ARRAY];
         #endregion Elements Initial Selection
 
         #region Manage Dialog Information
@@ -3062,7 +3062,7 @@ namespace ReportUtility
         {
             bool currRange = false;
             int devId = -1;
-            string date = "";
+            string fileNumber = "";
 
             if (dir != "")
             {
@@ -3097,11 +3097,11 @@ namespace ReportUtility
                         {
                             // The first 9 characters become iFileNumb as text, so leading zeros
                             // survive. The parsed number is used only as the acceptance test.
-                            devId = int.TryParse(date = el.Substring(0, 9), out devId) ? devId : -1;
+                            devId = int.TryParse(fileNumber = el.Substring(0, 9), out devId) ? devId : -1;
                             if ((devId != -1) && (DateTime.TryParseExact(el.Substring(10, 20), format, CultureInfo.InvariantCulture, DateTimeStyles.None, out parsedDateTime)))
                             {
                                 iFileName = Path.GetFileNameWithoutExtension(el);
-                                iFileNumb = date;
+                                iFileNumb = fileNumber;
                                 iFileDate = parsedDateTime.ToString();
                                 iFileType = Path.GetExtension(el).ToUpper();
                                 iFileType = iFileType.Replace(".", "");
