@@ -28,10 +28,10 @@ namespace ReportUtility
 
             switch (where)
             {
-                case 0:
+                case Static.AUDIT_ON_PC:
                     leggiCartellaPcArchiveAudit();
                     break;
-                case 1:
+                case Static.AUDIT_ON_TG:
                     leggiCartellaDataArchiveAudit(DefaultPath);
                     break;
             }
@@ -350,12 +350,12 @@ namespace ReportUtility
 
             switch (where)
             {
-                case 0:
+                case Static.AUDIT_ON_PC:
                     target = Static.targetArchiveSelected;
                     // For the archive, the file is read in place; nothing is copied.
                     usbStickFilePath = Static.opt_bck_DatalogPath + "\\" + target + "\\.AuditTrail" + "\\" + s;
                     break;
-                case 1:
+                case Static.AUDIT_ON_TG:
                     ip = "ftp://" + Static.targetOnLineSelected.nodoRete.nr_ip;
                     user = Static.targetOnLineSelected.user;
                     pass = Static.targetOnLineSelected.pasw;

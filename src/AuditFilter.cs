@@ -908,7 +908,7 @@ namespace ReportUtility {
             HideAll();
           }
           break;
-        case 1: {
+        case CASE_DATE: {
             HideAll();
             gB_DateTime.Height = openPanelHeight;
             // The flow panel holds six controls (five sections plus "All"), so this gives 15 × 5 +
@@ -920,21 +920,21 @@ namespace ReportUtility {
             HideAll();
           }
           break;
-        case 3: {
+        case CASE_USER: {
             HideAll();
             gB_Users.Height = openPanelHeight;
             this.Height = closePanelHeight * (fL_PanelAudit.Controls.Count - 1) + openPanelHeight + adjust;
           }
           break;
-        case 4: {
+        case CASE_GRUP: {
             HideAll();
             gB_Group.Height = openPanelHeight;
             this.Height = closePanelHeight * (fL_PanelAudit.Controls.Count - 1) + openPanelHeight + adjust;
           }
           break;
-        case 5: {
+        case CASE_DESC: {
             HideAll();
-            gB_Descr.Height = 135;
+            gB_Descr.Height = openPanelHeight;
             this.Height = closePanelHeight * (fL_PanelAudit.Controls.Count - 1) + openPanelHeight + adjust;
           }
           break;
@@ -950,7 +950,7 @@ namespace ReportUtility {
             HideAll();
           }
           break;
-        case 9: {
+        case CASE_NOTE: {
             HideAll();
             gB_Note.Height = openPanelHeight;
             this.Height = closePanelHeight * (fL_PanelAudit.Controls.Count - 1) + openPanelHeight + gB_All.Height + adjust;

@@ -371,13 +371,13 @@ namespace ReportUtility
 			
 			switch(Static.selectedTypeRange)
 			{
-				case 0: 
+				case (int)Static.typeAuditRange.LAST:
 					rB_Sel_01.Checked = true;
 					break;
-				case 1:
+				case (int)Static.typeAuditRange.PREVIOUS:
 					rB_Sel_02.Checked = true;
 					break;
-				case 2:
+				case (int)Static.typeAuditRange.INDEX:
 					rB_Sel_03.Checked = true;
 					break;
 			}

@@ -94,13 +94,13 @@ namespace ReportUtility {
 					break;
 				case Static.MPS_SEL_MAX_POINTS:
 					// Parts are added from the selected one while the count is below 5,000,000.
-					for (int i = Math.Max(getSelected(), 0); i < dGV_Parts.Rows.Count && punti < 5000000L; i++)
+					for (int i = Math.Max(getSelected(), 0); i < dGV_Parts.Rows.Count && punti < Static.MAX_NUMBER_POINTS_SERIES; i++)
 						punti += perParte;
 					break;
 				case Static.MPS_SEL_ALL_FILTERED:
 					// Every part, keeping one row in step (1 when the sizes are unknown).
 					if (info.dimFile > 0)
-						punti = info.dimTotFiles * perParte / info.dimFile / Math.Max(1L, info.dimTotFiles * perParte / info.dimFile / 5000000L);
+						punti = info.dimTotFiles * perParte / info.dimFile / Math.Max(1L, info.dimTotFiles * perParte / info.dimFile / Static.MAX_NUMBER_POINTS_SERIES);
 					else
 						punti = perParte * dGV_Parts.Rows.Count;
 					break;

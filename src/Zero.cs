@@ -20,10 +20,10 @@ namespace ReportUtility {
             Console.WriteLine("I================ OttieniElencoZero ==================== " + DateTime.Now.ToString());
 
             switch (where) {
-                case 0:
+                case Static.ZERO_ON_PC:
                     leggiCartellaPcArchiveZero(); // PC
                     break;
-                case 1:
+                case Static.ZERO_ON_TG:
                     leggiCartellaDataArchiveZero(DefaultPath); // RIPETITORE
                     break;
             }
@@ -159,9 +159,8 @@ namespace ReportUtility {
             Static.listFilesToLoad.Clear();
 
             foreach (string file in Static.listFilesZero) {
-                var strJetTime = file.Substring(5, 20);
                 tempoMemorizzato = new DateTime();
-                DateTime.TryParseExact(strJetTime, Static.format, CultureInfo.InvariantCulture, DateTimeStyles.None, out tempoMemorizzato);
+                DateTime.TryParseExact(file.Substring(5, 20), Static.format, CultureInfo.InvariantCulture, DateTimeStyles.None, out tempoMemorizzato);
                 if (DateTime.Compare(tempoMemorizzato, Static.dtStart) >= 0 && DateTime.Compare(tempoMemorizzato, Static.dtEnd) <= 0) {
 					await AddFileToLoad(where, file);
 					trovato = true;
@@ -181,32 +180,32 @@ namespace ReportUtility {
 		private async Task AddFileToLoad(int where, string s) {
 			var targetPath = "";
 			var dataPath = "";
-			var fileDateTime = "";
+			var filePath = "";
 			var fileNamePC = "";
-			var matchLocal = "";
+			var fileFtp = "";
 
 			switch (where) {
-				case 0: // Archivio locale
+				case Static.ZERO_ON_PC: // Archivio locale
 					targetPath = Static.targetArchiveSelected;
 					dataPath = Static.opt_bck_DatalogPath + "\\" + targetPath + "\\ZERO";
-					fileDateTime = dataPath + "\\" + s.Substring(5, 10) + "\\" + s;
+					filePath = dataPath + "\\" + s.Substring(5, 10) + "\\" + s;
 					break;
-				case 1: // Ripetitore online
+				case Static.ZERO_ON_TG: // Ripetitore online
 					Console.WriteLine("==I================ Download ============ " + DateTime.Now.ToString());
 					string ripetitore = "ftp://" + Static.targetOnLineSelected.nodoRete.nr_ip;
 					string user = Static.targetOnLineSelected.user;
 					string pass = Static.targetOnLineSelected.pasw;
 					ftpClient = new Ftp(ripetitore, user, pass);
-					fileDateTime = s;
-					matchLocal = "/" + pathZero + fileDateTime;
-					fileNamePC = Static.temporaryFolderName + "\\" + fileDateTime;
+					filePath = s;
+					fileFtp = "/" + pathZero + filePath;
+					fileNamePC = Static.temporaryFolderName + "\\" + filePath;
 
-					await ftpClient.download(matchLocal, fileNamePC);
-					fileDateTime = fileNamePC;
+					await ftpClient.download(fileFtp, fileNamePC);
+					filePath = fileNamePC;
 					Console.WriteLine("==F================ Download ============ " + DateTime.Now.ToString());
 					break;
 			}
-			Static.listFilesToLoad.Add(fileDateTime);
+			Static.listFilesToLoad.Add(filePath);
 		}
 	}
 }

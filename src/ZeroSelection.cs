@@ -210,7 +210,7 @@ namespace ReportUtility
 			else
 				d = giorno;
 
-			v = (long)trackBarSize.Value * (long)d;
+			v = (long)trackBarSize.Value * d;
 		}
 
 		private void buttonOk_Click(object sender, EventArgs e)
@@ -238,7 +238,7 @@ namespace ReportUtility
 			else
 				d = (long)valD * giorno;
 
-			d += (long)dTP_Start_Date.Value.Ticks;
+			d += dTP_Start_Date.Value.Ticks;
 			Static.dtEnd = new DateTime(d);
 		}
 
