@@ -113,7 +113,7 @@ namespace ReportUtility
                 // what was present in the grid of active TS form..?
                 var matchingRows =
                     from r in Static.dgv_Instruments.Rows.Cast<System.Windows.Forms.DataGridViewRow>()
-                    where r.Cells[2].Value.ToString().Equals(tgt.nodoRete.nr_mac)
+                    where r.Cells[Static.COL_DGV_F_MAC].Value.ToString().Equals(tgt.nodoRete.nr_mac)
                     select r;
                 var row = matchingRows.FirstOrDefault();
                 if (row != null)
@@ -123,10 +123,10 @@ namespace ReportUtility
                 if (target_row != -1)
                 {
                     // Column 1 holds the IP; it is rewritten only when it differs.
-                    if ((String)row.Cells[1].Value != tgt.nodoRete.nr_ip)
+                    if ((String)row.Cells[Static.COL_DGV_F_IP].Value != tgt.nodoRete.nr_ip)
                     {
                         // update grid
-                        row.Cells[1].Value = tgt.nodoRete.nr_ip;
+                        row.Cells[Static.COL_DGV_F_IP].Value = tgt.nodoRete.nr_ip;
                     }
                 }
                 else

@@ -96,7 +96,7 @@ namespace ReportUtility {
 			this.Name = "ArchiveTarget";
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "ZeroSelection";
-			this.Shown += new System.EventHandler(this.ZeroSelection_Shown);
+			this.Shown += new System.EventHandler(this.ArchiveTarget_Shown);
 			((System.ComponentModel.ISupportInitialize)(this.dGV_ArchiveTarget)).EndInit();
 			this.panelButton.ResumeLayout(false);
 			this.ResumeLayout(false);

@@ -11,7 +11,7 @@ namespace ReportUtility {
 		}
 
 		#region Funzionalità Form
-		private void ZeroSelection_Shown(object sender, EventArgs e) {
+		private void ArchiveTarget_Shown(object sender, EventArgs e) {
 			Static.targetArchiveSelected = "";
 			LoadGridArchiveTarget();
 		}

@@ -449,13 +449,11 @@ namespace ReportUtility
 						DataGridViewCell[] GridCells = new DataGridViewCell[offset + (cEnd - cStart)];
 						for (int i = 0; i < offset; i++)
 						{
-							DataGridViewCell Cell = GridRow.Cells[i];
-							GridCells[i] = Cell;
+							GridCells[i] = GridRow.Cells[i];
 						}
 						for (int i = cStart; i < cEnd; i++)
 						{
-							DataGridViewCell Cell = GridRow.Cells[i];
-							GridCells[i - cStart + offset] = Cell;
+							GridCells[i - cStart + offset] = GridRow.Cells[i];
 						}
 
 						// Print cells of the current row.

@@ -21,7 +21,7 @@ namespace ReportUtility
 
 		public SplashForm()
         {
-            Closing += new System.ComponentModel.CancelEventHandler(this.FormMain_Closing);
+            Closing += new System.ComponentModel.CancelEventHandler(this.SplashForm_Closing);
             InitializeComponent();
         }
 
@@ -29,10 +29,9 @@ namespace ReportUtility
         {
             CenterSplashPosition();
             SetText(Operation);
-            TimerCallback t = new TimerCallback(Draw);
             // The callback runs every 500 ms on a thread-pool thread, so label changes from it
             // must go through SetText.
-            splashTimer = new System.Threading.Timer(t, null, 500, 500);
+            splashTimer = new System.Threading.Timer(new TimerCallback(Draw), null, 500, 500);
         }
 
         private void CenterSplashPosition()
@@ -53,7 +52,7 @@ namespace ReportUtility
             SetText(Operation);
         }
 
-        private void FormMain_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+        private void SplashForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // Cancels every close request, whether it comes from the user or from code.
             e.Cancel = true;

@@ -209,19 +209,19 @@ namespace ReportUtility
         /// </summary>
         private void setCyclicSelection(int c_hour)
         {
-            int hauz = c_hour;
+            int hours = c_hour;
 
-            if (hauz < 1)
+            if (hours < 1)
             {
-                hauz = 1;
+                hours = 1;
             }
 
-            if (hauz > 24)
+            if (hours > 24)
             {
-                hauz = 24;
+                hours = 24;
             }
 
-            nud_09_c_01.Value = hauz;
+            nud_09_c_01.Value = hours;
         }
 
         public void setBckAbilitationType(bool bck_Abil_T1, bool bck_Abil_T2, bool bck_Abil_T3)
@@ -440,24 +440,24 @@ namespace ReportUtility
         /// </summary>
         private bool ifAliasExist(string txt)
         {
-            bool inday = false;
+            bool exists = false;
             int f = Array.IndexOf(Static.mod_device_Alias, txt);
             if (txt == "")
             {
                 txt_cfg_01.BackColor = System.Drawing.Color.Yellow;
-                inday = true;
+                exists = true;
             }
             else if (indexOfTarget != -1)
             {
                 if ((f >= 0) && (f != indexOfTarget))
                 {
                     txt_cfg_01.BackColor = System.Drawing.Color.Yellow;
-                    inday = true;
+                    exists = true;
                 }
                 else
                 {
                     txt_cfg_01.BackColor = System.Drawing.Color.White;
-                    inday = false;
+                    exists = false;
                 }
             }
             else
@@ -465,15 +465,15 @@ namespace ReportUtility
                 if (f >= 0)
                 {
                     txt_cfg_01.BackColor = System.Drawing.Color.Yellow;
-                    inday = true;
+                    exists = true;
                 }
                 else
                 {
                     txt_cfg_01.BackColor = System.Drawing.Color.White;
-                    inday = false;
+                    exists = false;
                 }
             }
-            return inday;
+            return exists;
         }
 
         /// <summary>

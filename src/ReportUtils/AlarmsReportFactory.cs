@@ -68,7 +68,7 @@ namespace ReportUtility.ReportUtils
             brickText.Text += footerCaption;
             brickText.Font = _alarmsReportParameters.DocumentTextFont;
             // Width is the printable page width less 10 units of margin.
-            int width = (int)Math.Ceiling((float)e.Graph.ClientPageSize.Width) - 10;  //width
+            int width = (int)Math.Ceiling(e.Graph.ClientPageSize.Width) - 10;  //width
             brickText.Rect = new RectangleF(0, 0, width, _alarmsReportParameters.DocumentTextFont.Height + 5);
             brickText.BorderWidth = 0;
             brickText.BackColor = Color.Transparent;
@@ -110,7 +110,7 @@ namespace ReportUtility.ReportUtils
                 }
             }
 
-            int width = (int)Math.Ceiling((float)e.Graph.ClientPageSize.Width) - 10;  //width
+            int width = (int)Math.Ceiling(e.Graph.ClientPageSize.Width) - 10;  //width
             // The helper sizes the rectangle to fit the text and returns it through the ref
             // parameter used to draw.
             brickHeader = ReportUtils.createTextBrickAutoHeight(textHeader, width, ref headerRectangle, _alarmsReportParameters);
@@ -134,7 +134,7 @@ namespace ReportUtility.ReportUtils
                 }
             }
 
-            int width = (int)Math.Ceiling((float)e.Graph.ClientPageSize.Width) - 10;  //width
+            int width = (int)Math.Ceiling(e.Graph.ClientPageSize.Width) - 10;  //width
             brickFooter = ReportUtils.createTextBrickAutoHeight(textFooter, width, ref footerRectangle, _alarmsReportParameters);
             e.Graph.DrawBrick(brickFooter, footerRectangle);
         }

@@ -26,17 +26,17 @@ namespace ReportUtility.ReportUtils
             //create an empty area
             Link linkMainReport = new Link();
             linkMainReport.CreateDetailArea += new CreateAreaEventHandler(linkMainReport_CreateEmptyBlock);
-            Link linkGrid1Report = new Link();
-            linkGrid1Report.CreateDetailArea += new CreateAreaEventHandler(linkGrid1Report_CreateHeader);
-            Link linkGrid2Report = new Link();
-            linkGrid2Report.CreateDetailArea += new CreateAreaEventHandler(linkGrid1Report_CreateFooter);
+            Link linkHeader = new Link();
+            linkHeader.CreateDetailArea += new CreateAreaEventHandler(linkGrid1Report_CreateHeader);
+            Link linkFooter = new Link();
+            linkFooter.CreateDetailArea += new CreateAreaEventHandler(linkGrid1Report_CreateFooter);
             PrintableComponentLink tableLink = new PrintableComponentLink();
             tableLink.Component = _auditTrailReportParameters.AuditTable;
             // The order links are added is the order they print, so the header must go in before
             // the spacer and the grid.
             if (_auditTrailReportParameters.IsHeaderPrintable)
             {
-                composLink.Links.Add(linkGrid1Report);
+                composLink.Links.Add(linkHeader);
             }
 
             composLink.Links.Add(linkMainReport);
@@ -44,7 +44,7 @@ namespace ReportUtility.ReportUtils
             // The footer goes in after the grid so its text follows the last table row.
             if (_auditTrailReportParameters.IsFooterPrintable)
             {
-                composLink.Links.Add(linkGrid2Report);
+                composLink.Links.Add(linkFooter);
             }
 
             return composLink;
@@ -81,11 +81,11 @@ namespace ReportUtility.ReportUtils
         /// </summary>
         private void linkMainReport_CreateEmptyBlock(object sender, CreateAreaEventArgs e)
         {
-            TextBrick emptyConstructor = new TextBrick();
-            emptyConstructor.Rect = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 10);
-            emptyConstructor.BackColor = Color.Transparent;
-            emptyConstructor.BorderColor = Color.Transparent;
-            e.Graph.DrawBrick(emptyConstructor);
+            TextBrick brickEmpty = new TextBrick();
+            brickEmpty.Rect = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 10);
+            brickEmpty.BackColor = Color.Transparent;
+            brickEmpty.BorderColor = Color.Transparent;
+            e.Graph.DrawBrick(brickEmpty);
         }
 
         private void linkGrid1Report_CreateHeader(object sender, CreateAreaEventArgs e)
@@ -151,9 +151,9 @@ namespace ReportUtility.ReportUtils
             brick.AutoWidth = true;
 
             // Date and time sit at the near edge, on the same row as the centered page number.
-            PageInfoBrick composBricks = e.Graph.DrawPageInfo(PageInfo.DateTime, "", Color.Black, pageRec, BorderSide.None);
-            composBricks.Alignment = BrickAlignment.Near;
-            composBricks.AutoWidth = true;
+            PageInfoBrick brickDateTime = e.Graph.DrawPageInfo(PageInfo.DateTime, "", Color.Black, pageRec, BorderSide.None);
+            brickDateTime.Alignment = BrickAlignment.Near;
+            brickDateTime.AutoWidth = true;
         }
 
     }

@@ -19,21 +19,21 @@ namespace ReportUtility.ReportUtils
             _chartReportParameters = chartReportParameters;
             CompositeLink composLink = new CompositeLink(new PrintingSystem());
             // The header margin carries the filter summary, drawn again on every page.
-            composLink.CreateMarginalHeaderArea += new CreateAreaEventHandler(composLink_CreateDateTimeMarginalArea);
+            composLink.CreateMarginalHeaderArea += new CreateAreaEventHandler(composLink_CreateFilterMarginalArea);
             composLink.CreateMarginalFooterArea += new CreateAreaEventHandler(composlink_CreatePageNumbersAndDateTime);
 
             Link linkMainReport = new Link();
             // The spacer link is created but never added, so the chart is the only detail content.
             linkMainReport.CreateDetailArea += new CreateAreaEventHandler(linkMainReport_CreateEmptyBlock);
-            PrintableComponentLink tableLink = new PrintableComponentLink();
-            tableLink.Component = _chartReportParameters.Chart;
+            PrintableComponentLink chartLink = new PrintableComponentLink();
+            chartLink.Component = _chartReportParameters.Chart;
 
-            composLink.Links.Add(tableLink);
+            composLink.Links.Add(chartLink);
 
             return composLink;
         }
 
-        private void composLink_CreateDateTimeMarginalArea(object sender, CreateAreaEventArgs e)
+        private void composLink_CreateFilterMarginalArea(object sender, CreateAreaEventArgs e)
         {
 
             string filterString = "";
@@ -48,31 +48,31 @@ namespace ReportUtility.ReportUtils
                 }
             }
             //printing these.
-            TextBrick dtBrick = new TextBrick();
+            TextBrick filterBrick = new TextBrick();
             // The trailing newline does not add height, since the rectangle is fixed at one font
             // line plus 5.
-            dtBrick.Text += filterString + System.Environment.NewLine;
-            dtBrick.Font = _chartReportParameters.DocumentTextFont;
+            filterBrick.Text += filterString + System.Environment.NewLine;
+            filterBrick.Font = _chartReportParameters.DocumentTextFont;
             // Ten units narrower than the page width, rounded up.
             int control_width = (int)Math.Ceiling((double)e.Graph.ClientPageSize.Width) - 10;
-            dtBrick.Rect = new RectangleF(0, 0, control_width, _chartReportParameters.DocumentTextFont.Height + 5);
-            dtBrick.BorderWidth = 0;
-            dtBrick.BackColor = Color.Transparent;
-            dtBrick.HorzAlignment = HorzAlignment.Center;
+            filterBrick.Rect = new RectangleF(0, 0, control_width, _chartReportParameters.DocumentTextFont.Height + 5);
+            filterBrick.BorderWidth = 0;
+            filterBrick.BackColor = Color.Transparent;
+            filterBrick.HorzAlignment = HorzAlignment.Center;
 
             // This overrides the centering above, leaving default alignment.
-            dtBrick.HorzAlignment = HorzAlignment.Default;
+            filterBrick.HorzAlignment = HorzAlignment.Default;
 
-            e.Graph.DrawBrick(dtBrick);
+            e.Graph.DrawBrick(filterBrick);
         }
 
         private void linkMainReport_CreateEmptyBlock(object sender, CreateAreaEventArgs e)
         {
-            TextBrick emptyConstructor = new TextBrick();
-            emptyConstructor.Rect = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 10);
-            emptyConstructor.BackColor = Color.Transparent;
-            emptyConstructor.BorderColor = Color.Transparent;
-            e.Graph.DrawBrick(emptyConstructor);
+            TextBrick brickEmpty = new TextBrick();
+            brickEmpty.Rect = new RectangleF(0, 0, e.Graph.ClientPageSize.Width, 10);
+            brickEmpty.BackColor = Color.Transparent;
+            brickEmpty.BorderColor = Color.Transparent;
+            e.Graph.DrawBrick(brickEmpty);
         }
 
         //create the page number and the date time on each page
@@ -90,9 +90,9 @@ namespace ReportUtility.ReportUtils
             brick.Alignment = BrickAlignment.Center;
             brick.AutoWidth = true;
 
-            PageInfoBrick composBricks = e.Graph.DrawPageInfo(PageInfo.DateTime, "", Color.Black, pageRec, BorderSide.None);
-            composBricks.Alignment = BrickAlignment.Near;
-            composBricks.AutoWidth = true;
+            PageInfoBrick brickDateTime = e.Graph.DrawPageInfo(PageInfo.DateTime, "", Color.Black, pageRec, BorderSide.None);
+            brickDateTime.Alignment = BrickAlignment.Near;
+            brickDateTime.AutoWidth = true;
         }
 
     }

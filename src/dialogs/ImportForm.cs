@@ -12,8 +12,7 @@ namespace ReportUtility.dialogs
         {
             InitializeComponent();
             Static.InitializeWorkingDirectory(false);
-            string msg = $"ReportUtility {Static.Version} Configuration file not found.";
-            lbl_Info1.Text = msg;
+            lbl_Info1.Text = $"ReportUtility {Static.Version} Configuration file not found.";
             // This fires rb_Choose1_CheckedChanged, which sets Static.createNewConfiguration and
             // hides the import controls. The handler is attached in InitializeComponent, so this
             // line must come after it.
