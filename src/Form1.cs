@@ -143,7 +143,7 @@ namespace ReportUtility
 
         #region Ribbon
         /// <summary>
-        /// Ribbon "Open › PC": a report (a part of a split file goes to the multiple job) or a
+        /// Ribbon "Open › PC": a report (a part of a split file goes to OpenMultiple) or a
         /// single audit trail file from the archive.
         /// </summary>
         private async Task OpenFromPC()
@@ -178,7 +178,7 @@ namespace ReportUtility
 
         /// <summary>
         /// Ribbon "Open › Device": pick the device, browse its folders, download the chosen file
-        /// into the temporary folder and open it by kind. Split files go to the multiple job,
+        /// into the temporary folder and open it by kind. Split files go to OpenMultiple,
         /// which reads its parts from the device itself.
         /// </summary>
         private async Task OpenFromDevice()
@@ -517,7 +517,7 @@ namespace ReportUtility
             await CaricaZero(where);
         }
 
-        // Job C once the window is chosen (Static.dtStart/dtEnd over Static.listFilesZero): its files as one log.
+        // Once the window is chosen (Static.dtStart/dtEnd over Static.listFilesZero): its files as one log.
         public async Task CaricaZero(int where)
         {
             Static.StartSplashModern(Static.getString("msgsplash.elabzero"), this);
@@ -568,7 +568,7 @@ namespace ReportUtility
         }
 
         /// <summary>
-        /// Job E once the range is chosen (Static.dtStart/dtEnd): the files of the window as one
+        /// Once the range is chosen (Static.dtStart/dtEnd): the files of the window as one
         /// audit trail, its header fields (#ALIA#, #DAT1#, #DAT2#, #MAC_#), then only the Audit tab.
         /// </summary>
         public async Task CaricaAudit(int where)
@@ -631,7 +631,7 @@ namespace ReportUtility
         }
 
         /// <summary>
-        /// Job F once the file is on the PC. DateFileAlarm/TimeFileAlarm (the export's Name line) take
+        /// Once the file is on the PC. DateFileAlarm/TimeFileAlarm (the export's Name line) take
         /// the form Backup gives the copies, yyyy_MM_dd__HH_mm_ss_alarm_log.his: from the name, or for
         /// any other name (a device's download) from the file's time.
         /// </summary>
@@ -920,8 +920,7 @@ namespace ReportUtility
                 if (Static.opt_bck_AutoStart)
                 {
                     tSB_Backup.Checked = true;
-                    bool TimingBackupStatus = tSB_Backup.Checked;
-                    backupTiming.startStopBackup(TimingBackupStatus,false);
+                    backupTiming.startStopBackup(tSB_Backup.Checked, false);
                 }
                 timerStarting.Enabled = false;
             }
@@ -1476,23 +1475,23 @@ namespace ReportUtility
                 case 0:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Continuous;
                     break;
-                case 1:
+                case Static.OPT_SCALE_MODE_DAY_:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Automatic;
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Day;
                     break;
-                case 2:
+                case Static.OPT_SCALE_MODE_HOUR:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Automatic;
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Hour;
                     break;
-                case 3:
+                case Static.OPT_SCALE_MODE_MIN_:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Automatic;
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Minute;
                     break;
-                case 4:
+                case Static.OPT_SCALE_MODE_SEC_:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Automatic;
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Second;
                     break;
-                case 5:
+                case Static.OPT_SCALE_MODE_MSEC:
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.ScaleMode = DevExpress.XtraCharts.ScaleMode.Automatic;
                     ((XYDiagram)Static.chartC_LogginEvents.Diagram).AxisX.DateTimeScaleOptions.MeasureUnit = DevExpress.XtraCharts.DateTimeMeasureUnit.Millisecond;
                     break;
@@ -1504,13 +1503,13 @@ namespace ReportUtility
         #region Buttons Events
         private void butt_PatternGroup_Click(object sender, EventArgs e)
         {
-            Static.opt.CallOption = 2;
+            Static.opt.CallOption = Static.OPT_WINDOWS_PATTERN_GROUP;
             CallOptions();
         }
 
         private void butt_PatternAxisX_Click(object sender, EventArgs e)
         {
-            Static.opt.CallOption = 1;
+            Static.opt.CallOption = Static.OPT_WINDOWS_PATTERN_AXISX;
             CallOptions();
         }
         #endregion

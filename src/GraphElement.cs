@@ -125,7 +125,7 @@ namespace ReportUtility
         {
             buttonApply.Enabled = value;
         }
-        public void EnableddReload(Boolean value)
+        public void EnabledReload(Boolean value)
         {
             buttonReload.Enabled = value;
         }

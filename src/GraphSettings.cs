@@ -111,7 +111,7 @@ namespace ReportUtility
                 // rely on this.
                 flowLayoutPanel1.Controls.Add(graphElemnt);
                 graphElemnt.EnabledApply(false);
-                graphElemnt.EnableddReload(false);
+                graphElemnt.EnabledReload(false);
                 graphElemnt.MinMax          = Static.listSeriesDev[i].mm_original;
                 // listMinMaxGroup must already hold an entry for every group used by a series.
                 // Otherwise this lookup fails.
@@ -143,7 +143,7 @@ namespace ReportUtility
                 ge.ColorSerie   =   Static.getColorSeries(i);
                 ge.ColorGroup   =   Static.getColorGroup(i);
                 ge.EnabledApply(false);
-                ge.EnableddReload(false);
+                ge.EnabledReload(false);
                 ge.MinMax       =   Static.listSeriesDev[i].mm_original;
                 // The group range is read from listaGruppoMinMax here, while GraphSettings_Shown
                 // reads it from listMinMaxGroup.

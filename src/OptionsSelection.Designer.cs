@@ -1336,7 +1336,7 @@ namespace ReportUtility
             this.buttonDel.TabIndex = 2;
             this.buttonDel.Text = "Delete";
             this.buttonDel.UseVisualStyleBackColor = true;
-            this.buttonDel.Click += new System.EventHandler(this.button3_Click);
+            this.buttonDel.Click += new System.EventHandler(this.buttonDel_Click);
             // 
             // imageList1
             // 
@@ -1366,7 +1366,7 @@ namespace ReportUtility
             this.xTabP4,
             this.xTabP5,
             this.xTabP6});
-            this.xtraTabControl1.Selected += new DevExpress.XtraTab.TabPageEventHandler(this.tabControl1_SelectedIndexChanged);
+            this.xtraTabControl1.Selected += new DevExpress.XtraTab.TabPageEventHandler(this.xtraTabControl1_Selected);
             // 
             // xTabP1
             // 

@@ -13,7 +13,7 @@ namespace ReportUtility
         /// Stays 0 unless set before the form is shown; OptionsSelection_Shown sets it back to 0,
         /// so a request to jump to a page applies to one showing only.
         /// </summary>
-        private int _callOption = 0;
+        private int _callOption = Static.OPT_WINDOWS_STD;
 
         public OptionsSelection()
         {
@@ -156,21 +156,21 @@ namespace ReportUtility
                 // Compongo l'icona backup
                 if ((Static.mod_device_bck_Abilitation_Cycling[i] && Static.mod_device_bck_Abilitation_Timing[i])) {
                     if (Static.mod_device_bck_Abilitation[i])
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_39_TC;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_39_TC;
                     else
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_40_TCd;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_40_TCd;
                 } else if (Static.mod_device_bck_Abilitation_Cycling[i]) {
                     if (Static.mod_device_bck_Abilitation[i])
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_37_C;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_37_C;
                     else
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_38_Cd;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_38_Cd;
                 } else if (Static.mod_device_bck_Abilitation_Timing[i]) {
                     if (Static.mod_device_bck_Abilitation[i])
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_35_T;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_35_T;
                     else
-                        dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_36_Td;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_36_Td;
                 } else {
-                    dGV_TargetInserted.Rows[i].Cells[0].Value = Properties.Resources.ico_34_null;
+                    dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_BCK].Value = Properties.Resources.ico_34_null;
                 }
 
                 // Column 1 picks one of eight icons from the three Type flags; the icon name reads
@@ -178,41 +178,41 @@ namespace ReportUtility
                 if (Static.mod_device_bck_Abilitation_Type1[i]) {
                     if (Static.mod_device_bck_Abilitation_Type2[i]) {
                         if (Static.mod_device_bck_Abilitation_Type3[i])
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_54_RHA;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_54_RHA;
                         else
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_55_RH_;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_55_RH_;
                     } else {
                         if (Static.mod_device_bck_Abilitation_Type3[i])
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_56_R_A;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_56_R_A;
                         else
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_57_R__;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_57_R__;
                     }                        
                 } else {
                     if (Static.mod_device_bck_Abilitation_Type2[i]) {
                         if (Static.mod_device_bck_Abilitation_Type3[i])
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_58__HA;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_58__HA;
                         else
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_59__H_;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_59__H_;
                     }
                     else
                     {
                         if (Static.mod_device_bck_Abilitation_Type3[i])
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_60___A;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_60___A;
                         else
-                            dGV_TargetInserted.Rows[i].Cells[1].Value = Properties.Resources.ico_61____;
+                            dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_FTYPE].Value = Properties.Resources.ico_61____;
                     }
                 }
 
                 // Every row starts as not connected. alignIpOptionsConfigurated later sets it to
                 // online or offline.
-                dGV_TargetInserted.Rows[i].Cells[2].Value = Properties.Resources.ico_41_notconnected;
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_STS].Value = Properties.Resources.ico_41_notconnected;
                 // Column layout: 3 type, 4 nick, 5 alias, 6 IP, 7 MAC (hidden). The MAC in column
                 // 7 is the key used by the online refresh.
-                dGV_TargetInserted.Rows[i].Cells[3].Value = Static.mod_device_Type[i];
-                dGV_TargetInserted.Rows[i].Cells[4].Value = Static.mod_device_Nick[i];
-                dGV_TargetInserted.Rows[i].Cells[5].Value = Static.mod_device_Alias[i];
-                dGV_TargetInserted.Rows[i].Cells[6].Value = Static.mod_device_Ip[i];
-                dGV_TargetInserted.Rows[i].Cells[7].Value = Static.mod_device_Mac[i];
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_TYPE].Value = Static.mod_device_Type[i];
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_NICK].Value = Static.mod_device_Nick[i];
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_ALIAS].Value = Static.mod_device_Alias[i];
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_IP].Value = Static.mod_device_Ip[i];
+                dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_MAC].Value = Static.mod_device_Mac[i];
 
             }
             // Restores the live Modbus timeout from the working value, overriding whatever the
@@ -339,7 +339,7 @@ namespace ReportUtility
             // Graph page.
             callPositionRequired();
 
-            _callOption = 0;
+            _callOption = Static.OPT_WINDOWS_STD;
         }
 
         /// <summary>
@@ -349,13 +349,13 @@ namespace ReportUtility
         {
             switch (_callOption)
             {
-                case 1:
+                case Static.OPT_WINDOWS_PATTERN_AXISX:
                     xtraTabControl1.SelectedTabPage = xTabP3;
                     chkB_opt_gra_pattern_01.Checked = true;
                     chkB_opt_gra_pattern_02.Checked = false;
                     but_opt_gra_pattern_01.Focus();
                     break;
-                case 2:
+                case Static.OPT_WINDOWS_PATTERN_GROUP:
                     xtraTabControl1.SelectedTabPage = xTabP3;
                     chkB_opt_gra_pattern_02.Checked = true;
                     chkB_opt_gra_pattern_01.Checked = false;
@@ -429,7 +429,7 @@ namespace ReportUtility
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void xtraTabControl1_Selected(object sender, EventArgs e)
         {
             getModOptionsFromComponents();
 
@@ -515,14 +515,12 @@ namespace ReportUtility
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button3_Click(object sender, EventArgs e)
+        private void buttonDel_Click(object sender, EventArgs e)
         {
-            int iAppoggio;
             // MultiSelect is off in the designer, so SelectedRows[0] is the only selected row.
             if (dGV_TargetInserted.SelectedRows.Count > 0) {
                 // Preleva indice
-                iAppoggio = dGV_TargetInserted.SelectedRows[0].Index;
-                deleteTargetRow(iAppoggio);
+                deleteTargetRow(dGV_TargetInserted.SelectedRows[0].Index);
             } else {
                 MessageBox.Show(Static.getString("msgbox.select"), Static.getString("msgbox.delete"), MessageBoxButtons.OK, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
             }
@@ -530,12 +528,10 @@ namespace ReportUtility
 
         private void dGV_TargetInserted_KeyDown(object sender, KeyEventArgs e)
         {
-            int iAppoggio;
             if (e.KeyCode == Keys.Delete) {
                 if (dGV_TargetInserted.SelectedRows.Count > 0) {
                     // Preleva indice
-                    iAppoggio = dGV_TargetInserted.SelectedRows[0].Index;
-                    deleteTargetRow(iAppoggio);
+                    deleteTargetRow(dGV_TargetInserted.SelectedRows[0].Index);
                 }
             } else if (e.KeyCode == Keys.Return) {
                 // Marked handled so Return opens the editor and does not move the grid to the next
@@ -543,8 +539,7 @@ namespace ReportUtility
                 e.Handled = true;
                 if (dGV_TargetInserted.SelectedRows.Count > 0) {
                     // Preleva indice
-                    iAppoggio = dGV_TargetInserted.SelectedRows[0].Index;
-                    modifyTargetRow(iAppoggio);
+                    modifyTargetRow(dGV_TargetInserted.SelectedRows[0].Index);
                 }
             }
         }
@@ -553,7 +548,7 @@ namespace ReportUtility
         // metodo per effettuare il delete di un apparecchiatura
         private void deleteTargetRow(int rowSelected) 
         {
-            String aliasDevice = (String)dGV_TargetInserted.Rows[rowSelected].Cells[5].Value;
+            String aliasDevice = (String)dGV_TargetInserted.Rows[rowSelected].Cells[Static.COL_DGV_I_ALIAS].Value;
             DialogResult risultatoDialog = MessageBox.Show(Static.getString("msgbox.deletequestion") + "\n" + aliasDevice + "\n" + Static.getString("msgbox.questionmark"), Static.getString("msgbox.delete"), MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
             if (risultatoDialog == DialogResult.OK) {
@@ -694,8 +689,7 @@ namespace ReportUtility
             if (dGV_TargetInserted.SelectedRows.Count > 0)
             {
                 // Preleva indice
-                int iAppoggio = dGV_TargetInserted.SelectedRows[0].Index;
-                modifyTargetRow(iAppoggio);
+                modifyTargetRow(dGV_TargetInserted.SelectedRows[0].Index);
             }
         }
 
@@ -741,8 +735,8 @@ namespace ReportUtility
             for (int i = 0; i < dGV_TargetInserted.RowCount; i++) {
                 indexO = -1;
 
-                chiave = (String)dGV_TargetInserted.Rows[i].Cells[7].Value;
-                est_ip = (String)dGV_TargetInserted.Rows[i].Cells[6].Value;
+                chiave = (String)dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_MAC].Value;
+                est_ip = (String)dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_IP].Value;
 
                 // A row whose MAC is not in filtered_target is shown as offline and its IP is left
                 // as it is.
@@ -753,7 +747,7 @@ namespace ReportUtility
                     // EXIST
                     if (str_ip != est_ip) {
                         // Grid
-                        dGV_TargetInserted.Rows[i].Cells[6].Value = str_ip;
+                        dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_IP].Value = str_ip;
                         Static.mod_device_Ip[i] = str_ip;
                         // Rows follow the mod_ order; the active slot is found by MAC (they differ
                         // after a delete in this dialog).
@@ -771,9 +765,9 @@ namespace ReportUtility
                             ((Target)Static.anagraficaTarget.managed_target.GetByIndex(indexO)).nodoRete.nr_ip = str_ip;
                         }
                     }
-                    dGV_TargetInserted.Rows[i].Cells[2].Value = Properties.Resources.ico_42_online;
+                    dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_STS].Value = Properties.Resources.ico_42_online;
                 } else {
-                    dGV_TargetInserted.Rows[i].Cells[2].Value = Properties.Resources.ico_43_offline;
+                    dGV_TargetInserted.Rows[i].Cells[Static.COL_DGV_I_STS].Value = Properties.Resources.ico_43_offline;
                 }
             }
         }
@@ -958,44 +952,38 @@ namespace ReportUtility
 
         private void txtB_opt_print_01_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_01.Text;
             // The preview is recomputed on every keystroke and on every text set from code,
             // including the set made by setModOptionsToComponents.
-            lbl_opt_print_info_01_3.Text = Static.refreshHeaderFooter(tempStr);
+            lbl_opt_print_info_01_3.Text = Static.refreshHeaderFooter(txtB_opt_print_01.Text);
         }
 
         private void txtB_opt_print_02_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_02.Text;
-            lbl_opt_print_info_02_3.Text = Static.refreshHeaderFooter(tempStr);
+            lbl_opt_print_info_02_3.Text = Static.refreshHeaderFooter(txtB_opt_print_02.Text);
         }
 
         // ===============================================
 
         private void txtB_opt_print_H_01_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_H_01.Text;
-            lbl_opt_print_info_H_01_3.Text = Static.refreshHeaderFooter_H(tempStr);
+            lbl_opt_print_info_H_01_3.Text = Static.refreshHeaderFooter_H(txtB_opt_print_H_01.Text);
         }
 
         private void txtB_opt_print_H_02_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_H_02.Text;
-            lbl_opt_print_info_H_02_3.Text = Static.refreshHeaderFooter_H(tempStr);
+            lbl_opt_print_info_H_02_3.Text = Static.refreshHeaderFooter_H(txtB_opt_print_H_02.Text);
         }
 
         // ===============================================
 
         private void txtB_opt_print_A_01_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_A_01.Text;
-            lbl_opt_print_info_A_01_3.Text = Static.refreshHeaderFooter_A(tempStr);
+            lbl_opt_print_info_A_01_3.Text = Static.refreshHeaderFooter_A(txtB_opt_print_A_01.Text);
         }
 
         private void txtB_opt_print_A_02_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_print_A_02.Text;
-            lbl_opt_print_info_A_02_3.Text = Static.refreshHeaderFooter_A(tempStr);
+            lbl_opt_print_info_A_02_3.Text = Static.refreshHeaderFooter_A(txtB_opt_print_A_02.Text);
         }
 
         // ===============================================
@@ -1083,14 +1071,12 @@ namespace ReportUtility
 
         private void txtB_opt_gra_pattern_01_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_gra_pattern_01.Text;
-            lbl_opt_gra_pattern_info_01_3.Text = Static.refreshPattern(tempStr);
+            lbl_opt_gra_pattern_info_01_3.Text = Static.refreshPattern(txtB_opt_gra_pattern_01.Text);
         }
 
         private void txtB_opt_gra_pattern_02_TextChanged(object sender, EventArgs e)
         {
-            string tempStr = txtB_opt_gra_pattern_02.Text;
-            lbl_opt_gra_pattern_info_02_3.Text = Static.refreshPattern(tempStr);
+            lbl_opt_gra_pattern_info_02_3.Text = Static.refreshPattern(txtB_opt_gra_pattern_02.Text);
         }
 
 

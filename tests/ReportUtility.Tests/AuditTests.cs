@@ -10,7 +10,7 @@ using Xunit;
 namespace ReportUtility.Tests
 {
     /// <summary>
-    /// Audit trail and alarm history (jobs E and F) on tests/data/audit, laid out as the PC archive:
+    /// Audit trail and alarm history on tests/data/audit, laid out as the PC archive:
     /// Test2850\.AuditTrail holds two files of range 0001 with five rows each (15/01 08:00 - 16/01 12:00,
     /// 16/01 12:00 - 17/01 18:00), Test2850\.AlarmHistory one backup copy of an alarm history.
     /// </summary>

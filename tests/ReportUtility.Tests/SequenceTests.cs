@@ -9,7 +9,7 @@ using Xunit;
 namespace ReportUtility.Tests
 {
     /// <summary>
-    /// Zero sequences and split files (jobs C and D) on tests/data, laid out as the PC archive:
+    /// Zero sequences and split files on tests/data, laid out as the PC archive:
     /// zero/Test2850/ZERO/2024_01_15 holds ZERO_..10_00_00 and ZERO_..11_00_00 (3 rows each),
     /// multiple/Test2850/Report/2024_01_16/&lt;base&gt;/ the parts &lt;base&gt;[1..3].csv (4 rows each, T1 30,0 36,0 42,0 first).
     /// </summary>
@@ -42,7 +42,7 @@ namespace ReportUtility.Tests
             return () => { timer.Stop(); return seen; };
         }
 
-        // Job C from the PC archive after the dialogs: Test2850 chosen, then the window start-end.
+        // The zero sequence from the PC archive after the dialogs: Test2850 chosen, then the window start-end.
         static Form1 LoadZero(DateTime start, DateTime end)
         {
             Form1 form = TestApp.Start();
